@@ -1,0 +1,59 @@
+using System;
+
+[Serializable]
+public class AxeTrap : UnityEngine.MonoBehaviour {
+	
+	public UnityEngine.GameObject healthHolder;
+	
+	public UnityEngine.GameObject axeCollider;
+	
+	/// <summary>
+	/// Waits one second before disabling the axe collider, so it stays live only for the opening
+	/// swing after the trigger activates the axe.
+	/// </summary>
+	public virtual System.Collections.IEnumerator Start() {
+		yield return new UnityEngine.WaitForSeconds(1);
+		((UnityEngine.Collider) axeCollider.GetComponent< UnityEngine.BoxCollider>()).enabled = false;
+	}
+	
+	public bool playerHurt;
+	
+	public bool healthBack;
+	
+	/// <summary>
+	/// Update turns the hurt flag into one recover run per hit, then clears it so the coroutine
+	/// does not start again on later frames.
+	/// </summary>
+	public virtual void Update() {
+		bool @is = true;
+		if (playerHurt == @is) {
+			StartCoroutine(recover());
+			playerHurt = false;
+		}
+	}
+	/// <summary>
+	/// Each player contact costs a flat 40 health and disables the axe collider, so the axe can
+	/// hurt only once.
+	/// </summary>
+	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
+		if (((UnityEngine.Transform) other.transform).tag == "Player") {
+			((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).health = ((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).health - 40;
+			((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).DecreaseHealthGas();
+			((SidescrollControl) healthHolder.GetComponent(typeof(SidescrollControl))).playerHurt = true;
+			playerHurt = true;
+			// this is for health back
+			healthBack = false;
+			((UnityEngine.Collider) axeCollider.GetComponent< UnityEngine.BoxCollider>()).enabled = false;
+		}
+	}
+	
+	/// <summary>
+	/// Health-back opens 4 seconds after a hit and closes again 15 seconds later.
+	/// </summary>
+	public virtual System.Collections.IEnumerator recover() {
+		yield return new UnityEngine.WaitForSeconds(4);
+		healthBack = true;
+		yield return new UnityEngine.WaitForSeconds(15);
+		healthBack = false;
+	}
+}

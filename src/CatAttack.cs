@@ -1,0 +1,47 @@
+using System;
+
+[Serializable]
+public class CatAttack : UnityEngine.MonoBehaviour {
+	
+	public UnityEngine.GameObject healthHolder;
+	
+	public virtual void Start() {
+		/*Empty*/
+	}
+	
+	public bool playerHurt;
+	
+	public bool healthBack;
+	
+	/// <summary>
+	/// Damage is set per instance, unlike the fixed 40 of the axe and skeleton.
+	/// </summary>
+	public float damage;
+	
+	public virtual void Update() {
+		bool @is = true;
+		if (playerHurt == @is) {
+			StartCoroutine(recover());
+			playerHurt = false;
+		}
+	}
+	/// <summary>
+	/// The collider stays active, so every new entry by the player costs damage again.
+	/// </summary>
+	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
+		if (((UnityEngine.Transform) other.transform).tag == "Player") {
+			((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).health = ((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).health - damage;
+			((SidescrollControl) healthHolder.GetComponent(typeof(SidescrollControl))).playerHurt = true;
+			((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).DecreaseHealthGas();
+			playerHurt = true;
+		}
+	}
+	
+	/// <summary>
+	/// Unlike the axe trap, health-back is never reset here, so after the first hit it stays true.
+	/// </summary>
+	public virtual System.Collections.IEnumerator recover() {
+		yield return new UnityEngine.WaitForSeconds(4);
+		healthBack = true;
+	}
+}

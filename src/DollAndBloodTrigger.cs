@@ -1,0 +1,74 @@
+using System;
+
+using System.Collections.Generic;
+
+[Serializable]
+public class DollAndBloodTrigger : UnityEngine.MonoBehaviour {
+	
+	public UnityEngine.GameObject doll;
+	
+	public UnityEngine.GameObject doll2;
+	
+	public UnityEngine.GameObject player;
+	
+	public UnityEngine.GameObject footstep;
+	
+	public UnityEngine.GameObject flashlightOff;
+	
+	public UnityEngine.GameObject soundeffectsHolder;
+	
+	public UnityEngine.GameObject animHolder;
+	
+	public UnityEngine.GameObject key;
+	
+	public virtual void Start() {
+		/*Empty*/
+	}
+	/// <summary>
+	/// Movement and footsteps stop and the idle animation plays, so the player stands still through
+	/// the scripted scene.
+	/// </summary>
+	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
+		if (((UnityEngine.Transform) other.transform).tag == "Player") {
+			((UnityEngine.Behaviour) ((SidescrollControl) player.GetComponent(typeof(SidescrollControl)))).enabled = false;
+			((FootSteps) footstep.GetComponent(typeof(FootSteps))).stopwalk();
+			animHolder.animation.CrossFade("Idle");
+			((SoundEffectsScript) soundeffectsHolder.GetComponent(typeof(SoundEffectsScript))).flashFlicker();
+			StartCoroutine(timerDollBlood());
+		}
+	}
+	/// <summary>
+	/// Flicker timing: off 0.05 s, on 0.1 s, off 0.5 s, then the dolls swap in darkness and 2.8 s
+	/// later the reveal starts.
+	/// </summary>
+	public virtual System.Collections.IEnumerator timerDollBlood() {
+		flashlightOff.SetActive(true);
+		yield return new UnityEngine.WaitForSeconds(0.05f);
+		flashlightOff.SetActive(false);
+		yield return new UnityEngine.WaitForSeconds(0.1f);
+		flashlightOff.SetActive(true);
+		yield return new UnityEngine.WaitForSeconds(0.5f);
+		((SoundEffectsScript) soundeffectsHolder.GetComponent(typeof(SoundEffectsScript))).flashLightOnOff();
+		doll2.SetActive(true);
+		doll.SetActive(false);
+		yield return new UnityEngine.WaitForSeconds(2.8f);
+		StartCoroutine(dollShowBlood());
+	}
+	/// <summary>
+	/// Control returns here; the flashlight is back for 2 s, off for 0.05 s while the doll hides,
+	/// then the key appears and the trigger is destroyed so the scene never repeats.
+	/// </summary>
+	public virtual System.Collections.IEnumerator dollShowBlood() {
+		((SoundEffectsScript) soundeffectsHolder.GetComponent(typeof(SoundEffectsScript))).seeDollSound();
+		((UnityEngine.Behaviour) ((SidescrollControl) player.GetComponent(typeof(SidescrollControl)))).enabled = true;
+		flashlightOff.SetActive(false);
+		yield return new UnityEngine.WaitForSeconds(2);
+		flashlightOff.SetActive(true);
+		doll2.SetActive(false);
+		yield return new UnityEngine.WaitForSeconds(0.05f);
+		flashlightOff.SetActive(false);
+		key.SetActive(true);
+		UnityEngine.GameObject.Destroy(this.gameObject);
+	}
+	
+}

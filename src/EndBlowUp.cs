@@ -1,0 +1,149 @@
+using System;
+
+using System.Collections.Generic;
+
+[Serializable]
+public class EndBlowUp : UnityEngine.MonoBehaviour {
+	
+	public UnityEngine.GameObject explosion;
+	
+	public UnityEngine.GameObject smoke;
+	
+	public UnityEngine.GameObject stoneFront;
+	
+	public UnityEngine.GameObject stoneBack;
+	
+	public UnityEngine.GameObject mountain;
+	
+	public UnityEngine.GameObject endCameraAnim;
+	
+	public UnityEngine.GameObject soundEffectsHolder;
+	
+	public UnityEngine.GameObject lighterSymbol;
+	
+	public UnityEngine.GameObject right;
+	
+	public UnityEngine.GameObject left;
+	
+	public UnityEngine.GameObject player;
+	
+	public UnityEngine.GameObject playerAnim;
+	
+	public UnityEngine.GameObject GirlAnim;
+	
+	public UnityEngine.GameObject barrel;
+	
+	public UnityEngine.GameObject flashlight;
+	
+	public bool cameraZoomOn;
+	
+	public float timerSize;
+	
+	public float timerPos;
+	
+	public UnityEngine.GameObject ghostHand;
+	
+	public UnityEngine.GameObject blackScreen;
+	
+	public UnityEngine.GameObject footstepsHolder;
+	
+	public UnityEngine.GameObject TheEndText;
+	
+	public virtual void Start() {
+		/*Empty*/
+	}
+	
+	/// <summary>
+	/// While zooming, size and height shrink at timerSize and timerPos units per second, scaled by
+	/// deltaTime so the speed does not depend on frame rate.
+	/// </summary>
+	public virtual void Update() {
+		bool @is = true;
+		if (cameraZoomOn == @is) {
+			((UnityEngine.Camera) endCameraAnim.GetComponent(typeof(UnityEngine.Camera))).orthographicSize = ((UnityEngine.Camera) endCameraAnim.GetComponent(typeof(UnityEngine.Camera))).orthographicSize - timerSize * UnityEngine.Time.deltaTime;
+			UnityEngine.Vector3 tmp0 = endCameraAnim.transform.position;
+			float tmp1 = (endCameraAnim.transform.position.y - timerPos * UnityEngine.Time.deltaTime);
+			tmp0.y = tmp1;
+			UnityEngine.Vector3 tmp2 = tmp0;
+			endCameraAnim.transform.position = tmp2;
+		}
+		// Zoom stops once size reaches 1 or less; the check runs every frame, so the last step may
+		// go slightly below 1.
+		if (((UnityEngine.Camera) endCameraAnim.GetComponent(typeof(UnityEngine.Camera))).orthographicSize <= 1) cameraZoomOn = false;
+	}
+	
+	/// <summary>
+	/// Order matters: the barrel and the left and right objects go first, the camera animation runs
+	/// 7 s, then the explosion replaces the mountain and the escape starts.
+	/// </summary>
+	public virtual System.Collections.IEnumerator endBlow() {
+		UnityEngine.GameObject.Destroy(barrel);
+		right.SetActive(false);
+		left.SetActive(false);
+		endCameraAnim.animation.Play("EndCameraAnim");
+		yield return new UnityEngine.WaitForSeconds(7);
+		UnityEngine.GameObject.Destroy(lighterSymbol);
+		endCameraAnim.animation.Play("EndCameraShakeAnim");
+		((ExplosionSound) soundEffectsHolder.GetComponent(typeof(ExplosionSound))).explosion();
+		explosion.SetActive(true);
+		smoke.SetActive(true);
+		stoneFront.SetActive(true);
+		stoneBack.SetActive(true);
+		mountain.SetActive(false);
+		StartCoroutine(playerOut());
+	}
+	
+	/// <summary>
+	/// Escape timeline: 3 s after the blast the player walks out for 5 s, stops and throws the
+	/// flashlight, whose sound plays 1.5 s later, and after another 1.5 s the flashlight is
+	/// unparented so it stays behind while both walk on.
+	/// </summary>
+	public virtual System.Collections.IEnumerator playerOut() {
+		yield return new UnityEngine.WaitForSeconds(3);
+		UnityEngine.Debug.Log("Player Out!!");
+		player.SetActive(true);
+		playerAnim.animation.CrossFade("Walk");
+		// Speed is set after the cross-fade on the same state, so it applies to the walk now
+		// playing.
+		playerAnim.animation["Walk"].speed = 1.9f;
+		((FootstepsEnd) footstepsHolder.GetComponent(typeof(FootstepsEnd))).PlayerFootsteps();
+		GirlAnim.animation.CrossFade("GirlWalk");
+		GirlAnim.animation["GirlWalk"].speed = 2;
+		yield return new UnityEngine.WaitForSeconds(5);
+		GirlAnim.animation.CrossFade("GirlIdle");
+		((FootstepsEnd) footstepsHolder.GetComponent(typeof(FootstepsEnd))).PlayerFootstepsStop();
+		playerAnim.animation.CrossFade("PlayerEndThrowFlashlight");
+		yield return new UnityEngine.WaitForSeconds(1.5f);
+		((ExplosionSound) soundEffectsHolder.GetComponent(typeof(ExplosionSound))).dropFlashlight();
+		yield return new UnityEngine.WaitForSeconds(1.5f);
+		flashlight.transform.parent = null;
+		playerAnim.animation.CrossFade("Walk2");
+		playerAnim.animation["Walk2"].speed = 1.9f;
+		GirlAnim.animation.CrossFade("GirlWalk");
+		GirlAnim.animation["GirlWalk"].speed = 2;
+		((FootstepsEnd) footstepsHolder.GetComponent(typeof(FootstepsEnd))).PlayerFootsteps();
+		((FootstepsEnd) footstepsHolder.GetComponent(typeof(FootstepsEnd))).fade = true;
+		StartCoroutine(cameraZoom());
+	}
+	
+	/// <summary>
+	/// Ending timeline from zoom start: hand at 6 s, black screen at 10 s, end text from 11 s to 16
+	/// s, menu loads at 20 s.
+	/// </summary>
+	public virtual System.Collections.IEnumerator cameraZoom() {
+		cameraZoomOn = true;
+		yield return new UnityEngine.WaitForSeconds(6);
+		((ExplosionSound) soundEffectsHolder.GetComponent(typeof(ExplosionSound))).handGround();
+		player.SetActive(false);
+		ghostHand.SetActive(true);
+		yield return new UnityEngine.WaitForSeconds(4);
+		blackScreen.SetActive(true);
+		yield return new UnityEngine.WaitForSeconds(1);
+		TheEndText.SetActive(true);
+		((ExplosionSound) soundEffectsHolder.GetComponent(typeof(ExplosionSound))).theEnd();
+		yield return new UnityEngine.WaitForSeconds(5);
+		TheEndText.SetActive(false);
+		yield return new UnityEngine.WaitForSeconds(4);
+		UnityEngine.Application.LoadLevel("Menu");
+	}
+}

@@ -1,0 +1,31 @@
+using System;
+
+[Serializable]
+public class GameStartCheck : UnityEngine.MonoBehaviour {
+	
+	public UnityEngine.GameObject betweenSceneObject;
+	
+	public UnityEngine.GameObject player;
+	
+	/// <summary>
+	/// Difficulty sets player health drain and MomHand damage: easy 40/15, medium 100/20, hard
+	/// 150/35. If no difficulty flag is set, the inspector values stay.
+	/// </summary>
+	public virtual void Start() {
+		bool @is = true;
+		if (BetweenSceneScript.difficultyEasy == @is) {
+			((PlayerHealthOwn) player.GetComponent(typeof(PlayerHealthOwn))).healthDecrease = 40;
+			((CollideWithSkelett) player.GetComponent(typeof(CollideWithSkelett))).momDamage = 15;
+		} else if (BetweenSceneScript.difficultyMedium == @is) {
+			((PlayerHealthOwn) player.GetComponent(typeof(PlayerHealthOwn))).healthDecrease = 100;
+			((CollideWithSkelett) player.GetComponent(typeof(CollideWithSkelett))).momDamage = 20;
+		} else if (BetweenSceneScript.difficultyHard == @is) {
+			((PlayerHealthOwn) player.GetComponent(typeof(PlayerHealthOwn))).healthDecrease = 150;
+			((CollideWithSkelett) player.GetComponent(typeof(CollideWithSkelett))).momDamage = 35;
+		}
+	}
+	
+	public virtual void Update() {
+		/*Empty*/
+	}
+}

@@ -1,0 +1,55 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class JustOpenDoor : MonoBehaviour {
+
+	public Transform playerPosition;
+	public float playerX;
+	public float playerZ;
+
+	public Transform player;
+	public Transform target;
+
+	public GameObject blackFade;
+
+	public GameObject soundEffectsHolder;
+
+	public bool doorOpen;
+
+	public void Start () {
+	}
+
+	public void Update () {
+		foreach (Touch touch in Input.touches) {
+	        if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position)) {
+	        	Debug.Log("Tryckt på knapp!");
+	        		if(doorOpen == false){
+	        			doorOpen = true;
+	        		
+	            		StartCoroutine(OpenDoor());
+					
+						StartCoroutine(blackFade.GetComponent<FadeOutIn>().Fading());
+					
+						player.GetComponent<SidescrollControl>().enabled = false;
+	            	}
+	                        
+	        }
+	    }
+	}
+	/// <summary>
+	/// The door sound plays at once; the move follows after half a second, behind the fade.
+	/// </summary>
+	public IEnumerator OpenDoor (){
+			soundEffectsHolder.GetComponent<SoundEffectsScript>().DoorOpenClosed();
+			
+			yield return new WaitForSeconds (0.5f);
+			playerPosition.transform.position = new Vector3(playerX, -1.338002f, playerZ);
+			player.transform. localPosition = new Vector3(0, 1, 0);
+			Camera.main.transform.localPosition = new Vector3(target.position.y, 1.373329f, -1.404306f);
+			player.GetComponent<SidescrollControl>().enabled = true;
+			
+			// Resetting the flag allows the door to be used again.
+			doorOpen = false;
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class OpenDoorStartGas : MonoBehaviour {
+	public Transform playerPosition;
+	public float playerX ;
+	public float playerZ ;
+	public Transform player ;
+	public Transform target ;
+	public GameObject blackFade ;
+	public GameObject soundEffectsHolder ;
+	public GameObject gasSoundHolder ;
+	public bool doorOpen ;
+
+	public virtual void  Start (){}
+
+	public virtual void  Update (){
+		foreach(Touch touch  in Input.touches) {
+			if(touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position)){
+				// Repeat taps during the half-second wait skip the sound but still start another
+				// move and fade.
+				if(doorOpen==false){
+					doorOpen=true;
+					((SoundEffectsScript)soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).DoorOpenClosed();
+				}
+				StartCoroutine(OpenDoor());
+				StartCoroutine(((FadeOutIn)blackFade.GetComponent(typeof(FadeOutIn))).Fading());
+				((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=false;
+			}
+		}
+	}
+
+	public virtual System.Collections.IEnumerator  OpenDoor (){
+		yield return new WaitForSeconds (0.5f);
+		((playGasSound)gasSoundHolder.GetComponent(typeof(playGasSound))).gasYes();
+		playerPosition.transform.position = new Vector3(playerX,-1.338002f,playerZ);
+		player.transform.localPosition = new Vector3(0,1,0);
+		// Camera local X is taken from the target's Y; the Y and Z values are fixed for all rooms.
+		Camera.main.transform.localPosition = new Vector3(target.position.y,1.373329f,-1.832337f);
+		((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=true;
+		doorOpen=false;
+	}
+
+}

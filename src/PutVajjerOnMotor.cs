@@ -1,0 +1,43 @@
+using UnityEngine;
+
+[System.Serializable]
+public class PutVajjerOnMotor : MonoBehaviour {
+
+    public GameObject motorTrigger;
+    public GameObject vajjer;
+    public GameObject knappHolder;
+    public GameObject motor;
+    public GameObject soundEffectsHolder;
+
+    public PutVajjerOnMotor() {
+    }
+    public virtual void  Start (){}
+    /// <summary>
+    /// A touch ending over this button fits the wire only while the player stands at the motor
+    /// trigger.
+    /// </summary>
+    public virtual void  Update (){
+        bool test = true;
+
+        Touch touch;
+        int i = 0;
+        while (i < Input.touches.Length) {
+            touch = Input.touches[i];
+            if (touch.phase == TouchPhase.Ended)
+                if(guiTexture.HitTest(touch.position))
+                    if((((VajjerOnMotorTrigger)(motorTrigger.GetComponent(typeof(VajjerOnMotorTrigger))))).standInPosition == test){
+                        (((SoundEffectsScript)(soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))))).electricMotorMetalStop();
+                        vajjer.SetActive( true );
+                        (((PickUpObjects)(knappHolder.GetComponent(typeof(PickUpObjects))))).vajjerOK = true;
+                        motor.animation.Stop("MotorAnim");
+
+                        // Destroying the trigger and this button makes the wire placement happen
+                        // once.
+                        Destroy(motorTrigger);
+                        Destroy(gameObject);   
+            }
+            i++;
+        }        
+    }
+    public virtual void  Main (){}
+}

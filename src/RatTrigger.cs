@@ -1,0 +1,36 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class RatTrigger : MonoBehaviour {
+
+    public GameObject rat;
+    public GameObject soundEffectHolder;
+    
+    public RatTrigger() {
+    }
+    public virtual void  Start (){}
+    public virtual void  Update (){}
+    /// <summary>
+    /// Only the player triggers the rat; the trigger object is destroyed right after the coroutine
+    /// starts.
+    /// </summary>
+    public virtual void  OnTriggerEnter ( Collider other  ){
+        if(other.transform.tag == "Player"){
+            rat.SetActive( true );    
+            StartCoroutine(ratDestroy());
+            Destroy(gameObject);
+
+        }
+    }
+    /// <summary>
+    /// The coroutine belongs to this component, so destroying this object ends it before the rat is
+    /// removed.
+    /// </summary>
+    public virtual IEnumerator  ratDestroy (){
+        (((SoundEffectsScript)(soundEffectHolder.GetComponent(typeof(SoundEffectsScript))))).ratNoice();
+        yield return new WaitForSeconds(5);
+        Destroy(rat);    
+    }
+    public virtual void  Main (){}
+}

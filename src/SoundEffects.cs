@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SoundEffects : MonoBehaviour {
+
+    public AudioClip SeeSlendrina;
+
+    public SoundEffects() {
+    }
+    public virtual void  Start (){}
+    /// <summary>
+    /// Plays the clip once at full volume on this object's AudioSource, so overlapping calls do not
+    /// cut each other off.
+    /// </summary>
+    public virtual void  seeSlendrina (){
+        audio.PlayOneShot(SeeSlendrina,  1.0f );
+    }
+    public virtual void  Main (){}
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+[System.Serializable]
+public class checkpoint2 : MonoBehaviour {
+
+    public GameObject holder;
+
+    public checkpoint2() {
+    }
+    /// <summary>
+    /// Only an object tagged Player sets the flag; entering again just sets it true again.
+    /// </summary>
+    public virtual void  OnTriggerEnter ( Collider other  ){
+        if(other.transform.tag == "Player")
+        (((checkPointSystem)(holder.GetComponent(typeof(checkPointSystem))))).checkPoint2 = true;
+    }
+    public virtual void  Main (){}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class checkpoint3 : MonoBehaviour {
+
+    public GameObject holder;
+
+    public checkpoint3() {
+    }
+
+    /// <summary>
+    /// Only an object tagged Player sets the flag; entering again just sets it true again.
+    /// </summary>
+    public virtual void  OnTriggerEnter ( Collider other  ){
+        if(other.transform.tag == "Player")
+        (((checkPointSystem)(holder.GetComponent(typeof(checkPointSystem))))).checkPoint3 = true;
+    }
+    public virtual void  Main (){}
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+[System.Serializable]
+public class checkpoint4 : MonoBehaviour {
+
+    public GameObject holder;
+
+    public checkpoint4() {
+    }
+
+    /// <summary>
+    /// Only an object tagged Player sets the flag; entering again just sets it true again.
+    /// </summary>
+    public virtual void  OnTriggerEnter ( Collider other  ){
+        if(other.transform.tag == "Player")
+        (((checkPointSystem)(holder.GetComponent(typeof(checkPointSystem))))).checkPoint4 = true;
+    }
+    public virtual void  Main (){}
+}

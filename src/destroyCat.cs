@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class destroyCat : UnityEngine.MonoBehaviour
+{
+	public destroyCat ()
+	{
+	}
+
+	public virtual IEnumerator Start ()
+	{
+		// This is scaled game time, so 15 s at normal speed and never while timeScale is 0.
+		yield return new WaitForSeconds (15);
+		Destroy (gameObject);
+	}
+
+	public virtual void Main ()
+	{
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class destroyDirt : UnityEngine.MonoBehaviour
+{
+	public destroyDirt ()
+	{
+	}
+
+	public virtual IEnumerator Start ()
+	{
+		// Removed 5 s of scaled time after Start, and held while timeScale is 0.
+		yield return new WaitForSeconds (5);
+		Destroy (gameObject);
+	}
+
+	public virtual void Main ()
+	{
+	}
+}

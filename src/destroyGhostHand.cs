@@ -1,0 +1,27 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable]
+public class destroyGhostHand : UnityEngine.MonoBehaviour
+{
+	public destroyGhostHand ()
+	{
+	}
+
+	public virtual IEnumerator Start ()
+	{
+		// Removed 2 s of scaled time after Start, and held while timeScale is 0.
+		yield return new WaitForSeconds (2);
+		Destroy (gameObject);
+	}
+
+	public virtual void Update ()
+	{
+	}
+
+	public virtual void Main ()
+	{
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class playGasSound : UnityEngine.MonoBehaviour
+{
+	public AudioClip gas;
+
+	public virtual void Start ()
+	{
+		AudioSource aS;
+		aS = GetComponent<AudioSource>();
+	}
+
+	public virtual void gasYes ()
+	{
+		// Plays the clip the AudioSource holds, and restarts it if it is already playing.
+		audio.Play ();
+	}
+
+	public virtual void gasNo ()
+	{
+		audio.Stop ();
+	}
+
+	public virtual void Main ()
+	{
+	}
+}

@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class stopCamera : UnityEngine.MonoBehaviour
+{
+	public SmoothFollow2D cameraStop;
+
+	public virtual void Start ()
+	{
+	}
+
+	public virtual void Update ()
+	{
+	}
+
+	public virtual void OnTriggerEnter (Collider other)
+	{
+		// Camera following pauses while the player is inside this trigger and resumes when the
+		// player leaves.
+		if ((other.transform.tag == "Player")) {
+			((SmoothFollow2D)cameraStop.GetComponent(typeof(SmoothFollow2D))).enabled = false;
+		}
+	}
+
+	public virtual void OnTriggerExit (Collider other)
+	{
+		if ((other.transform.tag == "Player")) {
+			((SmoothFollow2D)cameraStop.GetComponent(typeof(SmoothFollow2D))).enabled = true;
+		}
+	}
+
+	public virtual void Main ()
+	{
+	}
+}
