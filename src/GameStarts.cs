@@ -25,7 +25,7 @@ public class GameStarts : MonoBehaviour {
 		pil.SetActive(true);
 	}
 	
-	IEnumerator finnishReading(){
+	public IEnumerator finnishReading(){
 		startText.SetActive(false);
 		// Fade runs to its end before the wait starts, so the player stays disabled until the
 		// screen is clear.
