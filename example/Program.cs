@@ -197,7 +197,10 @@ public static class Scenes
 		hearts.heart3 = Button ("Heart3", 700, 420, hearts.gameObject);
 		var gameOver = Text ("GameOverText");
 		var chance = Obj ("OneMoreChanceMenu", Vector3.zero, null, null, false);
-		Add<PressWatchVideoButton> (Button ("WatchVideo", 300, 200, chance).gameObject).OneMoreChanceMenu = chance;
+		var watch = Add<PressWatchVideoButton> (Button ("WatchVideo", 300, 200, chance).gameObject);
+		watch.OneMoreChanceMenu = chance;
+		watch.lastChance = Obj ("LastChance", Vector3.zero, null, null, false);
+		Add<StartLastChance> (watch.lastChance).player = player;
 		var no = Add<PressNoThanksButton> (Button ("NoThanks", 420, 200, chance).gameObject);
 		no.player = player; no.OneMoreChanceMenu = chance;
 		var quitMenu = Obj ("QuitMenu", Vector3.zero, null, null, false);

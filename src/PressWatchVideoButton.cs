@@ -3,6 +3,7 @@ using UnityEngine;
 public class PressWatchVideoButton : MonoBehaviour {
 	
 	public GameObject OneMoreChanceMenu;
+	public GameObject lastChance;
 	
 	// Use this for initialization
 	void Start () {
@@ -14,9 +15,11 @@ public class PressWatchVideoButton : MonoBehaviour {
 			{
 				if(touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position))
 				{
-					// Only logs and closes the menu. No health or game state changes here.
+					// Closes the menu and activates the object with StartLastChance, which
+					// respawns the player.
 					Debug.Log("Whatching a video!!");		
 					OneMoreChanceMenu.SetActive(false);
+					lastChance.SetActive(true);
 				}
 			}	
 		

@@ -35,7 +35,7 @@ namespace UnityEngine
 			get { return new Bounds { center = transform.position + center, extents = new Vector3 (radius, height / 2, radius) }; }
 		}
 
-		/// <summary>Moves axis by axis, stopping at solid colliders; blocked going down means grounded.</summary>
+		/// <summary>Moves axis by axis, stopping at the first solid collider in the way; blocked going down means grounded.</summary>
 		public void Move (Vector3 motion)
 		{
 			isGrounded = false;
@@ -46,9 +46,13 @@ namespace UnityEngine
 				if (d == 0) continue;
 				Collider blocker = null;
 				foreach (var c in solids) {
+					// A thin skin keeps what the controller only touches from counting as in the way.
 					Bounds me = bounds, other = c.bounds;
+					float full = me.extents[axis];
+					me.extents = me.extents - new Vector3 (1e-3f, 1e-3f, 1e-3f);
 					if (me.Overlaps (other)) continue;
-					me.center[axis] += d;
+					me.center[axis] += d / 2;
+					me.extents[axis] = full + Math.Abs (d) / 2;
 					if (!me.Overlaps (other)) continue;
 					d = d > 0 ? other.min[axis] - bounds.max[axis] : other.max[axis] - bounds.min[axis];
 					blocker = c;
