@@ -13,7 +13,7 @@ public class OpenJamedDoor : MonoBehaviour
 	public Transform target;
 	public GameObject blackFade;
 	public GameObject soundEffectsHolder;
-	public bool doorNotBlocked;
+	public GameObject doorNotBlocked;
 	public GameObject textHolderDoorBlocked;
 
 
@@ -24,7 +24,8 @@ public class OpenJamedDoor : MonoBehaviour
 	public void Update ()
 	{
 
-		// standingPosition is always true, so the comparison below just tests doorNotBlocked.
+		// standingPosition is always true, so the comparison below just tests PickUpObjects'
+		// doorNotJamed, set when the rod is pulled.
 		var standingPosition = true;
 
 		// Only a touch that ends on this button's GUI texture counts, so one tap triggers once.
@@ -33,7 +34,7 @@ public class OpenJamedDoor : MonoBehaviour
 				if(guiTexture.HitTest(touch.position))
 				{
 					Debug.Log("Tryckt på knapp!");
-					if(doorNotBlocked == standingPosition)
+					if(doorNotBlocked.GetComponent<PickUpObjects>().doorNotJamed == standingPosition)
 					{
 						StartCoroutine(OpenDoor());
 						StartCoroutine(blackFade.GetComponent<FadeOutIn>().Fading());

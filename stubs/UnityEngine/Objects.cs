@@ -68,7 +68,7 @@ namespace UnityEngine
 		public bool CompareTag (string t) { return tag == t; }
 
 		public T AddComponent<T> () where T : Component, new() { return (T)AddComponent (typeof(T)); }
-		Component AddComponent (Type type)
+		public Component AddComponent (Type type)
 		{
 			foreach (RequireComponent req in type.GetCustomAttributes (typeof(RequireComponent), true))
 				if (GetComponent (req.type) == null) AddComponent (req.type);

@@ -1,0 +1,129 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Jobs 14, 15 and 16: doors and passages, locked doors, jammed doors.</summary>
+public class DoorTests : GameTest
+{
+	readonly GameObject player;
+	public DoorTests () { player = PlayScen1 (); }
+
+	Vector3 Where { get { return Get ("PlayerPosition").transform.position; } }
+
+	void AssertMovedThrough ()
+	{
+		Host.Run (0.4f);
+		Assert.True (Get<GUITexture> ("BlackFade").color.a > 0.3f);
+		Assert.False (player.GetComponent<SidescrollControl> ().enabled);
+		Host.Run (0.2f);
+		Assert.Equal (new Vector3 (20, -1.338002f, 3).ToString (), Where.ToString ());
+		Assert.True (player.GetComponent<SidescrollControl> ().enabled);
+	}
+
+	[Theory]
+	[InlineData ("DoorTriggerCollider", "doorButton")]
+	[InlineData ("TriggerSkop", "openButton")]
+	[InlineData ("textTrigger", "textHolderDoorLocked")]
+	[InlineData ("grindTrigger", "textHolderDoorLocked")]
+	[InlineData ("JamedDoor", "textHolderDoorLocked")]
+	public void WhatATriggerShowsStaysOnlyWhileThePlayerStandsInIt (string script, string shown)
+	{
+		var c = Zone (script, 3);
+		var thing = (GameObject)c.GetType ().GetField (shown).GetValue (c);
+		Walk ("PilRight", 1.5f);
+		Assert.True (thing.activeSelf);
+		Walk ("PilRight", 1.5f);
+		Assert.False (thing.activeSelf);
+		Assert.Equal (script == "JamedDoor", Printed ("sound SoundEffects: JamedDoor 1"));
+	}
+
+	[Theory]
+	[InlineData ("OpenDoor2")]
+	[InlineData ("JustOpenDoor")]
+	[InlineData ("OpenDoorActivateSlendrina")]
+	[InlineData ("OpenDoorActivateSlendrina2")]
+	[InlineData ("OpenDoorChangeSound")]
+	[InlineData ("OpenDoorResetMom")]
+	[InlineData ("OpenDoorStartGas")]
+	[InlineData ("OpenDoorStopGas")]
+	[InlineData ("OpenFullVersionDoor")]
+	[InlineData ("OpenJailDoor")]
+	[InlineData ("GoStairs")]
+	[InlineData ("GoStairsAndVolumeChange")]
+	[InlineData ("ClimbLadder")]
+	[InlineData ("CrawlHole")]
+	[InlineData ("HissNer")]
+	public void TappingAPassageFadesAndMovesThePlayer (string script)
+	{
+		var power = Scenes.Add<GameControls> (Scenes.Obj ("Power", Vector3.zero));
+		power.hissHasPower = true;
+		Get ("Mom").transform.localPosition = Vector3.zero;
+		Get<AudioSource> ("GasSound").Play ();
+		var door = ButtonWith (script, "playerX", 20f, "playerZ", 3f, "rainVolume", 0.5f, "hissHasPower", power.gameObject);
+		Host.Frame (Dt);
+		int since = Host.Lines.Count;
+		Scenes.Tap (door.GetComponent<GUITexture> ());
+		AssertMovedThrough ();
+		Assert.Contains (Host.Lines.Skip (since), l => l.StartsWith ("sound SoundEffects:"));
+
+		var rain = Get<AudioSource> ("Rain");
+		bool gasOn = Get<AudioSource> ("GasSound").isPlaying;
+		switch (script) {
+		case "OpenDoorActivateSlendrina": Assert.False (Get ("Slendrina").activeSelf); break;
+		case "OpenDoorActivateSlendrina2": Assert.True (Get ("Slendrina").activeSelf); break;
+		case "OpenDoorChangeSound": Assert.Equal ("cricker", rain.clip.name); Assert.Equal (0.5f, rain.volume); break;
+		case "OpenDoorResetMom": Assert.Equal (-11.67169f, Get ("Mom").transform.localPosition.x); break;
+		case "OpenDoorStopGas": Assert.False (gasOn); break;
+		case "GoStairsAndVolumeChange": Assert.Equal (0.5f, rain.volume); break;
+		case "HissNer": Assert.Equal (0, rain.volume); break;
+		default: Assert.True (gasOn); break;
+		}
+	}
+
+	[Theory]
+	[InlineData ("OpenLockedDoor")]
+	[InlineData ("OpenLockedDoorActivateSlendrina")]
+	[InlineData ("OpenLockedDoorStopGas")]
+	[InlineData ("OpenLockedFrontDoor")]
+	public void ALockedDoorTakesOneKeyAndThenStaysOpen (string script)
+	{
+		var door = ButtonWith (script, "playerX", 20f, "playerZ", 3f).GetComponent<GUITexture> ();
+		var keys = Get<keyCounter> ("KeyCount");
+		Scenes.Tap (door);
+		Host.Run (1);
+		Assert.True (Get ("textHolderDoorLocked").activeSelf);
+		Assert.True (Printed ("sound SoundEffects: doorLockedSound 1"));
+		Assert.Equal (0, keys.keys);
+		Assert.Equal (0, Where.x);
+
+		keys.keys = 2;
+		Scenes.Tap (door);
+		AssertMovedThrough ();
+		Assert.Equal (1, keys.keys);
+
+		keys.keys = 0;
+		Get ("PlayerPosition").transform.position = Vector3.zero;
+		Scenes.Tap (door);
+		AssertMovedThrough ();
+		Assert.Equal (0, keys.keys);
+	}
+
+	[Theory]
+	[InlineData ("OpenJamedDoor")]
+	[InlineData ("OpenJamedDoor2")]
+	public void AJammedDoorOpensOnlyOnceTheRodIsPulled (string script)
+	{
+		var door = ButtonWith (script, "playerX", 20f, "playerZ", 3f).GetComponent<GUITexture> ();
+		Scenes.Tap (door);
+		Host.Run (1);
+		Assert.True (Get ("textHolderDoorBlocked").activeSelf);
+		Assert.True (Printed ("sound SoundEffects: JamedDoor 1"));
+		Assert.Equal (0, Where.x);
+
+		PickUp ();
+		Scenes.Tap (Thing ("spett", 3, 1.5f));
+		Assert.True (Get ("doorTrigger").activeSelf);
+		Scenes.Tap (door);
+		AssertMovedThrough ();
+	}
+}
