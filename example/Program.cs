@@ -12,9 +12,14 @@ public static class Scenes
 	public const float Dt = 0.05f;
 	static readonly Dictionary<string, GameObject> named = new Dictionary<string, GameObject> ();
 
-	/// <summary>An object the builders made, active or not.</summary>
-	public static GameObject Get (string name) { return named[name]; }
-	public static T Get<T> (string name) where T : Component { return named[name].GetComponent<T> (); }
+	/// <summary>An object the builders made, active or not, or null.</summary>
+	public static GameObject Get (string name)
+	{
+		GameObject go;
+		named.TryGetValue (name, out go);
+		return go;
+	}
+	public static T Get<T> (string name) where T : Component { return Get (name).GetComponent<T> (); }
 
 	public static void Register ()
 	{

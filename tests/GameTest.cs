@@ -35,7 +35,7 @@ public abstract class GameTest
 
 	/// <summary>
 	/// Adds the script and wires each empty object field as a scene would: first from the given
-	/// name-value pairs, then from the Scen1 object that plays that part, else with a new inactive
+	/// name-value pairs, then from the Scen1 object that plays that part or has the field's name, else with a new inactive
 	/// object named after the field (a text one when the name speaks of text).
 	/// </summary>
 	protected static T Wire<T> (GameObject go, params object[] pairs) where T : Component, new()
@@ -70,6 +70,7 @@ public abstract class GameTest
 	static GameObject Part (string field)
 	{
 		if (parts.ContainsKey (field)) return Get (parts[field]);
+		if (Get (field)) return Get (field);
 		if (!field.ToLower ().Contains ("text")) {
 			var go = Scenes.Obj (field, Vector3.zero, null, null, false);
 			go.AddComponent<Animation> ();
