@@ -50,7 +50,8 @@ public class MomWalk : MonoBehaviour {
       	float sqrDistToPlayer = dirToPlayer.sqrMagnitude;
 		RaycastHit hit;
 		
-		if(!momIsDead){
+		// She chases and attacks only once MomTrigger has set okMoving.
+		if(!momIsDead && okMoving){
 			// The ray reaches only 10 units and must hit the Player-tagged collider first, so
 			// anything in between hides the player.
 			if (Physics.Raycast (transform.position, transform.forward, out hit, 10) && hit.collider.gameObject.CompareTag("Player")){
