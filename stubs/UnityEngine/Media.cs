@@ -95,12 +95,14 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>An orthographic camera looking along its forward axis.</summary>
+	/// <summary>A camera looking along its forward axis, orthographic unless the host says otherwise.</summary>
 	public class Camera : Behaviour
 	{
 		const float near = 0.3f, far = 1000;
 		Matrix4x4? projection;
 		public float orthographicSize = 5;
+		public bool orthographic = true;
+		public float fieldOfView = 60;
 
 		/// <summary>The first enabled camera tagged MainCamera on an active object.</summary>
 		public static Camera main {
@@ -111,16 +113,25 @@ namespace UnityEngine
 		}
 
 		float aspect { get { return (float)Screen.width / Screen.height; } }
+		float tan { get { return (float)System.Math.Tan (fieldOfView * Mathf.Deg2Rad / 2); } }
 
 		public Matrix4x4 projectionMatrix {
 			get {
 				if (projection.HasValue) return projection.Value;
-				float h = orthographicSize, w = h * aspect;
 				var m = Matrix4x4.identity;
-				m[0, 0] = 1 / w;
-				m[1, 1] = 1 / h;
-				m[2, 2] = -2 / (far - near);
-				m[2, 3] = -(far + near) / (far - near);
+				if (orthographic) {
+					m[0, 0] = 1 / (orthographicSize * aspect);
+					m[1, 1] = 1 / orthographicSize;
+					m[2, 2] = -2 / (far - near);
+					m[2, 3] = -(far + near) / (far - near);
+				} else {
+					m[0, 0] = 1 / (tan * aspect);
+					m[1, 1] = 1 / tan;
+					m[2, 2] = -(far + near) / (far - near);
+					m[2, 3] = -2 * far * near / (far - near);
+					m[3, 2] = -1;
+					m[3, 3] = 0;
+				}
 				return m;
 			}
 			set { projection = value; }
@@ -137,10 +148,11 @@ namespace UnityEngine
 
 		public Ray ScreenPointToRay (Vector3 p)
 		{
-			float x = (p.x / Screen.width * 2 - 1) * orthographicSize * aspect;
-			float y = (p.y / Screen.height * 2 - 1) * orthographicSize;
+			float x = p.x / Screen.width * 2 - 1, y = p.y / Screen.height * 2 - 1;
 			Quaternion r = transform.rotation;
-			return new Ray (transform.position + r * new Vector3 (x, y, near), r * Vector3.forward);
+			if (!orthographic)
+				return new Ray (transform.position, r * new Vector3 (x * tan * aspect, y * tan, 1));
+			return new Ray (transform.position + r * new Vector3 (x * orthographicSize * aspect, y * orthographicSize, near), r * Vector3.forward);
 		}
 	}
 }
