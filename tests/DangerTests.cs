@@ -2,10 +2,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>Jobs 9, 10 and 11: the ghost, death and respawn, the last chance and game over.</summary>
-public class DangerTests : GameTest
+public class DangerTests : PlayingTest
 {
-	readonly GameObject player;
-	public DangerTests () { player = PlayScen1 (); }
 	PlayerHealthOwn Health { get { return player.GetComponent<PlayerHealthOwn> (); } }
 	GameObject Ghost { get { return Get ("Slendrina"); } }
 

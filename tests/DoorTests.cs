@@ -3,13 +3,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>Jobs 14, 15 and 16: doors and passages, locked doors, jammed doors.</summary>
-public class DoorTests : GameTest
+public class DoorTests : PlayingTest
 {
-	readonly GameObject player;
-	public DoorTests () { player = PlayScen1 (); }
-
-	Vector3 Where { get { return Get ("PlayerPosition").transform.position; } }
-
 	void AssertMovedThrough ()
 	{
 		Host.Run (0.4f);

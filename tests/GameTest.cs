@@ -156,3 +156,14 @@ public abstract class GameTest
 		return player;
 	}
 }
+
+/// <summary>Tests that start in Scen1 with the player in control.</summary>
+public abstract class PlayingTest : GameTest
+{
+	protected readonly GameObject player;
+
+	protected PlayingTest () { player = PlayScen1 (); }
+
+	protected SidescrollControl Control { get { return player.GetComponent<SidescrollControl> (); } }
+	protected Vector3 Where { get { return Get ("PlayerPosition").transform.position; } }
+}

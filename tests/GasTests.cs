@@ -2,14 +2,14 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>Job 22: the gas.</summary>
-public class GasTests : GameTest
+public class GasTests : PlayingTest
 {
 	readonly PlayerHealthOwn health;
 	readonly GasDamage gas;
 
 	public GasTests ()
 	{
-		health = PlayScen1 ().GetComponent<PlayerHealthOwn> ();
+		health = player.GetComponent<PlayerHealthOwn> ();
 		health.healthDecrease = 20;
 		gas = Get<GasDamage> ("ToxicGas");
 		gas.transform.position = new Vector3 (3, -0.338002f, 0);

@@ -2,14 +2,12 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>Job 23: the mother.</summary>
-public class MotherTests : GameTest
+public class MotherTests : PlayingTest
 {
-	readonly GameObject player;
 	readonly MomWalk mom;
 
 	public MotherTests ()
 	{
-		player = PlayScen1 ();
 		var body = Get ("Mom");
 		body.transform.position = new Vector3 (-6, -0.85f, 0);
 		body.transform.rotation = Quaternion.Euler (0, 90, 0);
@@ -28,8 +26,6 @@ public class MotherTests : GameTest
 		mom.keyPositionSpawn.transform.position = new Vector3 (3, 1.5f, 0.5f);
 		mom.speed = 2;
 	}
-
-	SidescrollControl Control { get { return player.GetComponent<SidescrollControl> (); } }
 
 	[Fact]
 	public void SheWaitsForHerTriggerThenChasesAttacksAndHerHandHurts ()

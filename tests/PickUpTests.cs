@@ -2,13 +2,12 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>Job 13: tap to inspect and pick up.</summary>
-public class PickUpTests : GameTest
+public class PickUpTests : PlayingTest
 {
 	readonly PickUpObjects pickUp;
 
 	public PickUpTests ()
 	{
-		PlayScen1 ();
 		pickUp = PickUp ();
 	}
 

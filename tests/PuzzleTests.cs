@@ -2,14 +2,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>Jobs 17 to 21: the safe, fuse and lift, the wall, motor and rope, button puzzle and padlock.</summary>
-public class PuzzleTests : GameTest
+public class PuzzleTests : PlayingTest
 {
-	readonly GameObject player;
-	public PuzzleTests () { player = PlayScen1 (); }
-
-	SidescrollControl Control { get { return player.GetComponent<SidescrollControl> (); } }
-	Vector3 Where { get { return Get ("PlayerPosition").transform.position; } }
-
 	static GUITexture Moved (Component button, float x, float y)
 	{
 		var g = button.GetComponent<GUITexture> ();

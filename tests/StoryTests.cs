@@ -2,13 +2,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>Jobs 25, 26 and 27: meeting the girl, the jail, the ending.</summary>
-public class StoryTests : GameTest
+public class StoryTests : PlayingTest
 {
-	readonly GameObject player;
-	public StoryTests () { player = PlayScen1 (); }
-
-	SidescrollControl Control { get { return player.GetComponent<SidescrollControl> (); } }
-
 	[Fact]
 	public void TheGirlTalksThenJoinsThePlayer ()
 	{

@@ -2,11 +2,8 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>Job 24: traps and scares.</summary>
-public class TrapTests : GameTest
+public class TrapTests : PlayingTest
 {
-	readonly GameObject player;
-	public TrapTests () { player = PlayScen1 (); }
-
 	PlayerHealthOwn Health { get { return player.GetComponent<PlayerHealthOwn> (); } }
 
 	[Theory]
