@@ -116,7 +116,6 @@ namespace UnityEngine
 
 		public Transform transform { get { return gameObject.transform; } }
 		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
-		public bool CompareTag (string t) { return gameObject.CompareTag (t); }
 
 		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
 		public Component GetComponent (Type type) { return gameObject.GetComponent (type); }

@@ -121,7 +121,7 @@ namespace UnityEngine
 				}
 				if (inside || near > far || near > best) continue;
 				best = near;
-				hit = new RaycastHit { collider = c, distance = near };
+				hit = new RaycastHit { collider = c };
 			}
 			return hit.collider != null;
 		}
