@@ -79,31 +79,20 @@ public class MenuTests : GameTest
 	[InlineData ("Hard", 150, 35)]
 	public void ChosenDifficultyLoadsScen1WithItsDrainAndHandDamage (string button, float drain, float momDamage)
 	{
+		BetweenSceneScript.difficultyEasy = BetweenSceneScript.difficultyMedium = BetweenSceneScript.difficultyHard = true;
 		Scenes.Tap (Get<GUITexture> ("Play"));
 		Scenes.Tap (Get<GUITexture> (button));
 
+		Assert.Equal (new[] { button == "Easy", button == "Medium", button == "Hard" },
+			new[] { BetweenSceneScript.difficultyEasy, BetweenSceneScript.difficultyMedium, BetweenSceneScript.difficultyHard });
+		foreach (var other in new[] { "Easy", "Medium", "Hard", "Back" })
+			Assert.Equal (other == button, Get (other).activeSelf);
 		Assert.Equal ("Scen1", Application.loadedLevelName);
 		Assert.True (Get ("LoadingText").activeSelf);
 		Assert.True (Get ("BetweenScene"));
 		Host.Frame (Dt);
 		Assert.Equal (drain, Get<PlayerHealthOwn> ("Player").healthDecrease);
 		Assert.Equal (momDamage, Get<CollideWithSkelett> ("Player").momDamage);
-	}
-
-	[Fact]
-	public void EachDifficultyButtonSetsOnlyItsFlagAndHidesTheOthers ()
-	{
-		BetweenSceneScript.difficultyEasy = true;
-		Scenes.Tap (Get<GUITexture> ("Play"));
-		Scenes.Tap (Get<GUITexture> ("Hard"));
-
-		Assert.False (BetweenSceneScript.difficultyEasy);
-		Assert.False (BetweenSceneScript.difficultyMedium);
-		Assert.True (BetweenSceneScript.difficultyHard);
-		Assert.False (Get ("Easy").activeSelf);
-		Assert.False (Get ("Medium").activeSelf);
-		Assert.False (Get ("Back").activeSelf);
-		Assert.True (Get ("Hard").activeSelf);
 	}
 
 	[Fact]
