@@ -4,7 +4,6 @@ using Xunit;
 /// <summary>Jobs 9, 10 and 11: the ghost, death and respawn, the last chance and game over.</summary>
 public class DangerTests : PlayingTest
 {
-	PlayerHealthOwn Health { get { return player.GetComponent<PlayerHealthOwn> (); } }
 	GameObject Ghost { get { return Get ("Slendrina"); } }
 
 	void PutGhost (float x) { Ghost.transform.position = new Vector3 (x, -0.338002f, 0); }

@@ -165,5 +165,6 @@ public abstract class PlayingTest : GameTest
 	protected PlayingTest () { player = PlayScen1 (); }
 
 	protected SidescrollControl Control { get { return player.GetComponent<SidescrollControl> (); } }
+	protected PlayerHealthOwn Health { get { return player.GetComponent<PlayerHealthOwn> (); } }
 	protected Vector3 Where { get { return Get ("PlayerPosition").transform.position; } }
 }

@@ -4,13 +4,11 @@ using Xunit;
 /// <summary>Job 22: the gas.</summary>
 public class GasTests : PlayingTest
 {
-	readonly PlayerHealthOwn health;
 	readonly GasDamage gas;
 
 	public GasTests ()
 	{
-		health = player.GetComponent<PlayerHealthOwn> ();
-		health.healthDecrease = 20;
+		Health.healthDecrease = 20;
 		gas = Get<GasDamage> ("ToxicGas");
 		gas.transform.position = new Vector3 (3, -0.338002f, 0);
 		Scenes.Box (gas.gameObject, new Vector3 (1, 2, 2), true);
@@ -20,28 +18,28 @@ public class GasTests : PlayingTest
 	public void TheGasTakesFiftyOnEntryAndDrainsOnlyWhileInside ()
 	{
 		Walk ("PilRight", 1.2f);
-		Assert.Equal (100, health.health);
+		Assert.Equal (100, Health.health);
 		Walk ("PilRight", 0.2f);
-		float entered = health.health;
+		float entered = Health.health;
 		Assert.InRange (entered, 45, 50);
 		Host.Run (1);
-		Assert.InRange (entered - health.health, 19.9f, 20.1f);
+		Assert.InRange (entered - Health.health, 19.9f, 20.1f);
 		Walk ("PilLeft", 0.8f);
-		float outside = health.health;
+		float outside = Health.health;
 		Host.Run (1);
-		Assert.Equal (outside, health.health);
+		Assert.Equal (outside, Health.health);
 	}
 
 	[Fact]
 	public void AFallenPlayerIsNotDrained ()
 	{
-		health.healthDecrease = 100;
+		Health.healthDecrease = 100;
 		Walk ("PilRight", 1.3f);
 		Host.Run (0.6f);
-		Assert.True (health.dead && gas.playerDead);
-		float fallen = health.health;
+		Assert.True (Health.dead && gas.playerDead);
+		float fallen = Health.health;
 		Host.Run (1);
-		Assert.Equal (fallen, health.health);
+		Assert.Equal (fallen, Health.health);
 	}
 
 	[Fact]
@@ -67,7 +65,7 @@ public class GasTests : PlayingTest
 		Assert.True (use.pipeOnWall.activeSelf && use.gas2.activeSelf);
 		Assert.True (Printed ("sound SoundEffects: SetUpPipe 0.7"));
 		Walk ("PilRight", 3);
-		Assert.Equal (100, health.health);
+		Assert.Equal (100, Health.health);
 	}
 
 	[Fact]

@@ -46,7 +46,7 @@ public class MotherTests : PlayingTest
 
 		Host.Run (3.5f);
 		Assert.True (Printed ("Mom Hitting Me!!!"));
-		Assert.InRange (player.GetComponent<PlayerHealthOwn> ().health, 85, 90);
+		Assert.InRange (Health.health, 85, 90);
 		Assert.True (mom.momAnim.animation.IsPlaying ("MomAttackAnim"));
 		Assert.InRange (player.transform.position.x - mom.transform.position.x, 0.75f, 0.86f);
 	}
@@ -54,7 +54,7 @@ public class MotherTests : PlayingTest
 	[Fact]
 	public void FiveWeaponHitsKillHerSheDropsAKeyAndThePlayerIsFreed ()
 	{
-		player.GetComponent<PlayerHealthOwn> ().carryingVapen = true;
+		Health.carryingVapen = true;
 		var hearts = mom.momHeartHolder.GetComponent<MomLifeSystem> ();
 		mom.momHeartHolder.SetActive (true);
 		for (int hit = 1; hit <= 5; hit++) {
@@ -73,8 +73,7 @@ public class MotherTests : PlayingTest
 		Assert.Equal (1.7f, Control.forwardSpeed);
 		Assert.False (mom.GetComponent<BoxCollider> ().enabled || mom.momHand.activeSelf || mom.playerVapen.activeSelf);
 		Assert.True (mom.door.GetComponent<OpenDoorResetMom> ().momDead);
-		var health = player.GetComponent<PlayerHealthOwn> ();
-		Assert.True (health.momDead && !health.carryingVapen);
+		Assert.True (Health.momDead && !Health.carryingVapen);
 
 		Host.Run (2);
 		Assert.True (Printed ("sound SoundEffects: MomDie 1"));

@@ -4,8 +4,6 @@ using Xunit;
 /// <summary>Job 24: traps and scares.</summary>
 public class TrapTests : PlayingTest
 {
-	PlayerHealthOwn Health { get { return player.GetComponent<PlayerHealthOwn> (); } }
-
 	[Theory]
 	[InlineData ("AxeTraptrigger", "axe")]
 	[InlineData ("BatTrigger", "bats")]
