@@ -186,7 +186,9 @@ public static class Scenes
 		black.color = new Color (0, 0, 0, 1);
 		var fade = Button ("BlackFade", 0, 0);
 		fade.color = new Color (0, 0, 0, 0);
-		Add<FadeOutIn> (fade.gameObject).myGUItexture = fade;
+		// Doors move the player, hiding the button that runs the fade, 0.5 s after the tap: at speed 2 the fade is black by then.
+		var fading = Add<FadeOutIn> (fade.gameObject);
+		fading.myGUItexture = fade; fading.speed = 2;
 		Button ("bloodScreen", 0, 0);
 		var left = Button ("PilLeft", 20, 20, null, false);
 		var right = Button ("PilRight", 120, 20, null, false);
@@ -335,6 +337,7 @@ public static class Program
 		Scenes.Tap (Scenes.Get<GUITexture> ("LockedDoorButton"));
 		Host.Run (1.5f);
 		Console.WriteLine ("player at x " + player.transform.position.x.ToString ("0.00")
-			+ ", key count: " + Scenes.Get<GUIText> ("KeyCount").text);
+			+ ", key count: " + Scenes.Get<GUIText> ("KeyCount").text
+			+ ", black fade alpha: " + Scenes.Get<GUITexture> ("BlackFade").color.a.ToString ("0.00"));
 	}
 }

@@ -13,6 +13,17 @@ public class DoorTests : PlayingTest
 		Host.Run (0.2f);
 		Assert.Equal (new Vector3 (20, -1.338002f, 3).ToString (), Where.ToString ());
 		Assert.True (player.GetComponent<SidescrollControl> ().enabled);
+		Host.Run (0.5f);
+		Assert.True (Get<GUITexture> ("BlackFade").color.a < 0.2f);
+	}
+
+	/// <summary>A door button shown and hidden by a trigger around the player, as in a scene.</summary>
+	static GUITexture DoorWith (string script, params object[] pairs)
+	{
+		var door = ButtonWith (script, pairs);
+		Zone<DoorTriggerCollider> (0, "doorButton", door.gameObject);
+		Host.Frame (Dt);
+		return door.GetComponent<GUITexture> ();
 	}
 
 	[Theory]
@@ -54,10 +65,9 @@ public class DoorTests : PlayingTest
 		power.hissHasPower = true;
 		Get ("Mom").transform.localPosition = Vector3.zero;
 		Get<AudioSource> ("GasSound").Play ();
-		var door = ButtonWith (script, "playerX", 20f, "playerZ", 3f, "rainVolume", 0.5f, "hissHasPower", power.gameObject);
-		Host.Frame (Dt);
+		var door = DoorWith (script, "playerX", 20f, "playerZ", 3f, "rainVolume", 0.5f, "hissHasPower", power.gameObject);
 		int since = Host.Lines.Count;
-		Scenes.Tap (door.GetComponent<GUITexture> ());
+		Scenes.Tap (door);
 		AssertMovedThrough ();
 		Assert.Contains (Host.Lines.Skip (since), l => l.StartsWith ("sound SoundEffects:"));
 
@@ -82,7 +92,7 @@ public class DoorTests : PlayingTest
 	[InlineData ("OpenLockedFrontDoor")]
 	public void ALockedDoorTakesOneKeyAndThenStaysOpen (string script)
 	{
-		var door = ButtonWith (script, "playerX", 20f, "playerZ", 3f).GetComponent<GUITexture> ();
+		var door = DoorWith (script, "playerX", 20f, "playerZ", 3f);
 		var keys = Get<keyCounter> ("KeyCount");
 		Scenes.Tap (door);
 		Host.Run (1);
@@ -98,6 +108,7 @@ public class DoorTests : PlayingTest
 
 		keys.keys = 0;
 		Get ("PlayerPosition").transform.position = Vector3.zero;
+		Host.Frame (Dt);
 		Scenes.Tap (door);
 		AssertMovedThrough ();
 		Assert.Equal (0, keys.keys);
