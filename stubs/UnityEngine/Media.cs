@@ -102,7 +102,6 @@ namespace UnityEngine
 		Matrix4x4? projection;
 		public float orthographicSize = 5;
 		public bool orthographic = true;
-		public float fieldOfView = 60;
 
 		/// <summary>The first enabled camera tagged MainCamera on an active object.</summary>
 		public static Camera main {
@@ -113,7 +112,8 @@ namespace UnityEngine
 		}
 
 		float aspect { get { return (float)Screen.width / Screen.height; } }
-		float tan { get { return (float)System.Math.Tan (fieldOfView * Mathf.Deg2Rad / 2); } }
+		// A perspective camera sees 60° high.
+		float tan { get { return (float)System.Math.Tan (30 * Mathf.Deg2Rad); } }
 
 		public Matrix4x4 projectionMatrix {
 			get {

@@ -112,19 +112,17 @@ namespace UnityEngine
 	{
 		public GameObject gameObject { get; internal set; }
 		internal override bool Alive { get { return !destroyed && gameObject.Alive; } }
-		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
+		public override string name { get { return gameObject.name; } }
 
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public string tag { get { return gameObject.tag; } }
 
 		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
 		public Component GetComponent (Type type) { return gameObject.GetComponent (type); }
-		public Component GetComponent (string type) { return gameObject.GetComponent (type); }
 		public T[] GetComponents<T> () where T : Component { return gameObject.GetComponents<T> (); }
 
 		public Animation animation { get { return GetComponent<Animation> (); } }
 		public AudioSource audio { get { return GetComponent<AudioSource> (); } }
-		public Renderer renderer { get { return GetComponent<Renderer> (); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture> (); } }
 		public GUIText guiText { get { return GetComponent<GUIText> (); } }
 

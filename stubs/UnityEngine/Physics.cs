@@ -15,9 +15,8 @@ namespace UnityEngine
 
 	public class BoxCollider : Collider
 	{
-		public Vector3 center;
 		public Vector3 size = new Vector3 (1, 1, 1);
-		public override Bounds bounds { get { return new Bounds { center = transform.position + center, extents = size / 2 }; } }
+		public override Bounds bounds { get { return new Bounds { center = transform.position, extents = size / 2 }; } }
 	}
 
 	public class ControllerColliderHit
@@ -27,12 +26,11 @@ namespace UnityEngine
 
 	public class CharacterController : Collider
 	{
-		public Vector3 center;
-		public float radius = 0.5f, height = 2;
+		public float radius = 0.5f;
 		public bool isGrounded { get; private set; }
 
 		public override Bounds bounds {
-			get { return new Bounds { center = transform.position + center, extents = new Vector3 (radius, height / 2, radius) }; }
+			get { return new Bounds { center = transform.position, extents = new Vector3 (radius, 1, radius) }; }
 		}
 
 		/// <summary>Moves axis by axis, stopping at the first solid collider in the way; blocked going down means grounded.</summary>
@@ -75,7 +73,6 @@ namespace UnityEngine
 
 	public class Rigidbody : Component
 	{
-		public float mass = 1;
 		public Vector3 velocity;
 		internal Vector3 force;
 
@@ -84,7 +81,7 @@ namespace UnityEngine
 
 		internal void Step (float dt)
 		{
-			velocity = velocity + force / mass * dt;
+			velocity = velocity + force * dt;
 			force = Vector3.zero;
 			transform.position = transform.position + velocity * dt;
 		}
