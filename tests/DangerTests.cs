@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 9, 10 and 11: the ghost, death and respawn, the last chance and game over.</summary>
+/// <summary>The ghost, death and respawn, the last chance and game over.</summary>
 public class DangerTests : PlayingTest
 {
 	GameObject Ghost { get { return Get ("Slendrina"); } }

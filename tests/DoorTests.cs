@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 14, 15 and 16: doors and passages, locked doors, jammed doors.</summary>
+/// <summary>Doors and passages, locked doors, jammed doors.</summary>
 public class DoorTests : PlayingTest
 {
 	void AssertMovedThrough ()
@@ -64,7 +64,8 @@ public class DoorTests : PlayingTest
 		var power = Scenes.Add<GameControls> (Scenes.Obj ("Power", Vector3.zero));
 		power.hissHasPower = true;
 		Get ("Mom").transform.localPosition = Vector3.zero;
-		Get<AudioSource> ("GasSound").Play ();
+		if (script != "OpenDoorStartGas") Get<AudioSource> ("GasSound").Play ();
+		Get ("Slendrina").SetActive (script != "OpenDoorActivateSlendrina2");
 		var door = DoorWith (script, "playerX", 20f, "playerZ", 3f, "rainVolume", 0.5f, "hissHasPower", power.gameObject);
 		int since = Host.Lines.Count;
 		Scenes.Tap (door);
@@ -102,9 +103,14 @@ public class DoorTests : PlayingTest
 		Assert.Equal (0, Where.x);
 
 		keys.keys = 2;
+		Get ("Slendrina").SetActive (false);
+		Get<AudioSource> ("GasSound").Play ();
 		Scenes.Tap (door);
 		AssertMovedThrough ();
 		Assert.Equal (1, keys.keys);
+		Assert.Equal (script == "OpenLockedDoorActivateSlendrina" || script == "OpenLockedFrontDoor", Get ("Slendrina").activeSelf);
+		Assert.Equal (script != "OpenLockedDoorStopGas", Get<AudioSource> ("GasSound").isPlaying);
+		Assert.Equal (script == "OpenLockedFrontDoor" ? 0.4f : 1, Get<AudioSource> ("Rain").volume);
 
 		keys.keys = 0;
 		Get ("PlayerPosition").transform.position = Vector3.zero;

@@ -61,7 +61,7 @@ public abstract class GameTest
 		{ "healthHolder", "Player" }, { "vapenHolder", "Player" }, { "playerPosition", "PlayerPosition" },
 		{ "target", "CameraFollow" }, { "blackFade", "BlackFade" }, { "soundEffectsHolder", "SoundEffects" },
 		{ "soundeffectsHolder", "SoundEffects" }, { "soundEffectHolder", "SoundEffects" }, { "keyCountHolder", "KeyCount" },
-		{ "scriptHolderKey", "KeyCount" }, { "rainSoundHolder", "Rain" }, { "gasSoundHolder", "GasSound" },
+		{ "rainSoundHolder", "Rain" }, { "gasSoundHolder", "GasSound" },
 		{ "slendrina", "Slendrina" }, { "mom", "Mom" }, { "footstepHolder", "Footsteps" }, { "footstep", "Footsteps" },
 		{ "pilLeft", "PilLeft" }, { "pilRight", "PilRight" }, { "animHolder", "PlayerAnim" }, { "playerAnim", "PlayerAnim" },
 		{ "doorNotBlocked", "PickUp" }, { "knappHolder", "PickUp" }, { "checkStandInPos", "PickUp" },
@@ -138,7 +138,7 @@ public abstract class GameTest
 	/// <summary>Walks with the arrow of that side for the given seconds.</summary>
 	protected static void Walk (string arrow, float seconds) { Scenes.Hold (Get<GUITexture> (arrow), seconds); }
 
-	/// <summary>Scen1 after its first frame, with the given difficulty flag already set.</summary>
+	/// <summary>Scen1 after its first frame.</summary>
 	protected static GameObject StartScen1 ()
 	{
 		Host.LoadLevel ("Scen1");

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 22: the gas.</summary>
+/// <summary>The gas.</summary>
 public class GasTests : PlayingTest
 {
 	readonly GasDamage gas;
@@ -60,6 +60,7 @@ public class GasTests : PlayingTest
 		Assert.True (use.gas1.activeSelf == false && gas.gameObject.activeSelf);
 		Walk ("PilLeft", 1);
 		Assert.Equal (spot.gasPipeOn, spot.gasPipeTexture.texture);
+		use.gasWall.SetActive (true);
 		Scenes.Tap (use.guiTexture);
 		Assert.False (gas.gameObject.activeSelf || use.gasWall.activeSelf || spot.gameObject.activeSelf);
 		Assert.True (use.pipeOnWall.activeSelf && use.gas2.activeSelf);
@@ -73,6 +74,7 @@ public class GasTests : PlayingTest
 	{
 		var passing = Zone<PassingGas> (-1.5f, "damageTrigger", gas.gameObject);
 		gas.gameObject.SetActive (false);
+		passing.gasTrigger2.SetActive (true);
 		Walk ("PilLeft", 0.7f);
 		Assert.True (gas.gameObject.activeSelf && passing.gas1.activeSelf && passing.gasStopWall.activeSelf);
 		Assert.False (passing.gasTrigger2.activeSelf || Get ("Slendrina").activeSelf);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 28: the mobile helpers.</summary>
+/// <summary>The mobile helpers.</summary>
 public class MobileTests : GameTest
 {
 	static void AssertNear (Vector3 expected, Vector3 actual)

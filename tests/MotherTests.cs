@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 23: the mother.</summary>
+/// <summary>The mother.</summary>
 public class MotherTests : PlayingTest
 {
 	readonly MomWalk mom;

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 13: tap to inspect and pick up.</summary>
+/// <summary>Tap to inspect and pick up.</summary>
 public class PickUpTests : PlayingTest
 {
 	readonly PickUpObjects pickUp;

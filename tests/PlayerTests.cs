@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 7, 8 and 12: the intro, walking and the pause.</summary>
+/// <summary>The intro, walking and the pause.</summary>
 public class PlayerTests : GameTest
 {
 	[Fact]

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 17 to 21: the safe, fuse and lift, the wall, motor and rope, button puzzle and padlock.</summary>
+/// <summary>The safe, fuse and lift, the wall, motor and rope, button puzzle and padlock.</summary>
 public class PuzzleTests : PlayingTest
 {
 	static GUITexture Moved (Component button, float x, float y)
@@ -246,7 +246,6 @@ public class PuzzleTests : PlayingTest
 		Walk ("PilLeft", 1.5f);
 
 		Scenes.Tap (Thing ("padlockKey", 2, 1.5f));
-		padlock.havepadLockKey = true;
 		Assert.True (use.gameObject.activeSelf);
 		Scenes.Tap (use.guiTexture);
 		Assert.False (use.turnOnGas.activeSelf);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 25, 26 and 27: meeting the girl, the jail, the ending.</summary>
+/// <summary>Meeting the girl, the jail, the ending.</summary>
 public class StoryTests : PlayingTest
 {
 	[Fact]
@@ -46,6 +46,7 @@ public class StoryTests : PlayingTest
 		Assert.Equal (0, Get ("PlayerPosition").transform.position.x);
 		Walk ("PilRight", 1);
 		Assert.Equal (door.JailKeyOn, door.JailKey.texture);
+		use.slendrina.SetActive (false);
 		Scenes.Tap (use.guiTexture);
 		Assert.True (use.slendrina.activeSelf);
 		Host.Run (0.6f);

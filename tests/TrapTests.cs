@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Job 24: traps and scares.</summary>
+/// <summary>Traps and scares.</summary>
 public class TrapTests : PlayingTest
 {
 	[Theory]
