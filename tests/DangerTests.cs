@@ -63,7 +63,7 @@ public class DangerTests : PlayingTest
 		Assert.Equal (-40, Ghost.transform.position.x);
 		Host.Run (3);
 		Assert.Equal (100, Health.health);
-		Assert.False (player.GetComponent<SidescrollControl> ().slendrinaAttacked);
+		Assert.False (Control.slendrinaAttacked);
 		Assert.True (music.volume < 1);
 		Host.Run (7);
 		Assert.False (music.isPlaying);
@@ -99,10 +99,10 @@ public class DangerTests : PlayingTest
 	{
 		var hearts = Get<playerLifeSystem> ("Hearts");
 		Die ();
-		Assert.Equal (new Vector3 (0, -1.338002f, 0).ToString (), Get ("PlayerPosition").transform.position.ToString ());
+		Assert.Equal (new Vector3 (0, -1.338002f, 0).ToString (), Where.ToString ());
 		Assert.Equal (hearts.heartDead, hearts.heart1.texture);
 		Assert.Equal (100, Health.health);
-		Assert.True (player.GetComponent<SidescrollControl> ().enabled);
+		Assert.True (Control.enabled);
 		Assert.False (Health.dead);
 
 		foreach (var cp in new[] { "checkpoint1", "checkpoint3" }) {
@@ -117,10 +117,10 @@ public class DangerTests : PlayingTest
 		Health.health = 0;
 		Host.Frame (Dt);
 		Assert.True (Health.dead);
-		Assert.False (player.GetComponent<SidescrollControl> ().enabled);
+		Assert.False (Control.enabled);
 		Assert.True (Get<MomWalk> ("Mom").momIsDead);
 		Host.Run (6);
-		Assert.Equal (new Vector3 (9.373969f, -1.338002f, 49.53052f).ToString (), Get ("PlayerPosition").transform.position.ToString ());
+		Assert.Equal (new Vector3 (9.373969f, -1.338002f, 49.53052f).ToString (), Where.ToString ());
 		Assert.Equal (-11.67169f, Get ("Mom").transform.localPosition.x);
 		Assert.False (Get<MomWalk> ("Mom").momIsDead);
 		Assert.Equal (hearts.heartDead, hearts.heart2.texture);
@@ -141,7 +141,7 @@ public class DangerTests : PlayingTest
 		Host.Run (2);
 		Assert.Equal (100, Health.health);
 		Assert.False (Health.dead);
-		Assert.True (player.GetComponent<SidescrollControl> ().enabled);
+		Assert.True (Control.enabled);
 
 		Health.health = 0;
 		Host.Run (4.5f);

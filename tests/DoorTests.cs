@@ -9,10 +9,10 @@ public class DoorTests : PlayingTest
 	{
 		Host.Run (0.4f);
 		Assert.True (Get<GUITexture> ("BlackFade").color.a > 0.3f);
-		Assert.False (player.GetComponent<SidescrollControl> ().enabled);
+		Assert.False (Control.enabled);
 		Host.Run (0.2f);
 		Assert.Equal (new Vector3 (20, -1.338002f, 3).ToString (), Where.ToString ());
-		Assert.True (player.GetComponent<SidescrollControl> ().enabled);
+		Assert.True (Control.enabled);
 		Host.Run (0.5f);
 		Assert.True (Get<GUITexture> ("BlackFade").color.a < 0.2f);
 	}

@@ -43,14 +43,14 @@ public class StoryTests : PlayingTest
 		Scenes.Tap (Thing ("jailKey", 3, 1.5f));
 		Assert.True (door.haveJailKey && use.gameObject.activeSelf);
 		Scenes.Tap (use.guiTexture);
-		Assert.Equal (0, Get ("PlayerPosition").transform.position.x);
+		Assert.Equal (0, Where.x);
 		Walk ("PilRight", 1);
 		Assert.Equal (door.JailKeyOn, door.JailKey.texture);
 		use.slendrina.SetActive (false);
 		Scenes.Tap (use.guiTexture);
 		Assert.True (use.slendrina.activeSelf);
 		Host.Run (0.6f);
-		Assert.Equal (20, Get ("PlayerPosition").transform.position.x);
+		Assert.Equal (20, Where.x);
 		Assert.True (use.doorTrigger.activeSelf && Control.enabled);
 		Assert.False (door || use);
 	}

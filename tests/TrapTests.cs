@@ -64,9 +64,8 @@ public class TrapTests : PlayingTest
 		skeleton.AddComponent<Animation> ();
 		var key = Scenes.Obj ("SkeletonKey", new Vector3 (0, 0, 100), null, "Key");
 		var killer = Wire<skelettRasarIhop> (Scenes.Obj ("SkeletonKiller", Vector3.zero), "skelett", skeleton, "key", key);
-		var control = player.GetComponent<SidescrollControl> ();
-		control.skelett = skeleton;
-		control.skelettwalk = killer.skelettKropp;
+		Control.skelett = skeleton;
+		Control.skelettwalk = killer.skelettKropp;
 		player.GetComponent<CollideWithSkelett> ().skelettKiller = killer.gameObject;
 		Host.Run (0.5f);
 		Assert.Single (Host.Lines, l => l.StartsWith ("sound SoundEffects: skelettSeeSound"));
@@ -89,13 +88,12 @@ public class TrapTests : PlayingTest
 		var doll = Zone<DollAndBloodTrigger> (1.5f);
 		doll.doll.SetActive (true);
 		Walk ("PilRight", 1);
-		var control = player.GetComponent<SidescrollControl> ();
-		Assert.False (control.enabled);
+		Assert.False (Control.enabled);
 		Assert.True (Get<Animation> ("PlayerAnim").IsPlaying ("Idle"));
 		Host.Run (0.7f);
 		Assert.True (doll.doll2.activeSelf && !doll.doll.activeSelf);
 		Host.Run (2.8f);
-		Assert.True (control.enabled);
+		Assert.True (Control.enabled);
 		Host.Run (2.1f);
 		Assert.True (doll.key.activeSelf);
 		Assert.False (doll);
@@ -110,7 +108,7 @@ public class TrapTests : PlayingTest
 		Assert.True (fall.playerFalls.activeSelf);
 		Assert.False (Get ("PilLeft").activeSelf);
 		Host.Run (1.6f);
-		Assert.Equal (20, Get ("PlayerPosition").transform.position.x);
+		Assert.Equal (20, Where.x);
 		Assert.True (fall.playerStands.activeSelf && fall.dirtFalling.activeSelf);
 		Assert.False (fall.playerHasFalling);
 		Host.Run (4);
