@@ -32,8 +32,8 @@ public class OpenDoorActivateSlendrina : MonoBehaviour {
 	}
 
 	public virtual System.Collections.IEnumerator  OpenDoor (){
-		// Hidden before the wait, so she is already gone while the screen fades.
-		slendrina.SetActive(false);
+		// Shown before the wait, so she can appear while the screen is still fading.
+		slendrina.SetActive(true);
 		yield return new WaitForSeconds (0.5f);
 		playerPosition.transform.position = new Vector3(playerX,-1.338002f,playerZ);
 		player.transform.localPosition = new Vector3(0,1,0);

@@ -65,7 +65,7 @@ public class DoorTests : PlayingTest
 		power.hissHasPower = true;
 		Get ("Mom").transform.localPosition = Vector3.zero;
 		if (script != "OpenDoorStartGas") Get<AudioSource> ("GasSound").Play ();
-		Get ("Slendrina").SetActive (script != "OpenDoorActivateSlendrina2");
+		Get ("Slendrina").SetActive (!script.StartsWith ("OpenDoorActivateSlendrina"));
 		var door = DoorWith (script, "playerX", 20f, "playerZ", 3f, "rainVolume", 0.5f, "hissHasPower", power.gameObject);
 		int since = Host.Lines.Count;
 		Scenes.Tap (door);
@@ -75,7 +75,7 @@ public class DoorTests : PlayingTest
 		var rain = Get<AudioSource> ("Rain");
 		bool gasOn = Get<AudioSource> ("GasSound").isPlaying;
 		switch (script) {
-		case "OpenDoorActivateSlendrina": Assert.False (Get ("Slendrina").activeSelf); break;
+		case "OpenDoorActivateSlendrina":
 		case "OpenDoorActivateSlendrina2": Assert.True (Get ("Slendrina").activeSelf); break;
 		case "OpenDoorChangeSound": Assert.Equal ("cricker", rain.clip.name); Assert.Equal (0.5f, rain.volume); break;
 		case "OpenDoorResetMom": Assert.Equal (-11.67169f, Get ("Mom").transform.localPosition.x); break;
