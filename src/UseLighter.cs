@@ -27,8 +27,9 @@ public class UseLighter : MonoBehaviour
         var standing = true;
         foreach (Touch touch in Input.touches)
         {
-            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && lighterTrigger.GetComponent<IsLighterReady>().standInPosition == standing)
+            if (touch.phase == TouchPhase.Ended && lighterTexture.enabled && guiTexture.HitTest(touch.position) && lighterTrigger.GetComponent<IsLighterReady>().standInPosition == standing)
             {
+                lighterTexture.enabled = false;
                 StartCoroutine(lighterUsed());
             }
         }
@@ -49,7 +50,7 @@ public class UseLighter : MonoBehaviour
             collider.enabled = false;
         }
         playerControll.GetComponent<SidescrollControl>().enabled = false;
-        // Hiding the texture stops it from being seen, but Update keeps testing hits on it.
+        // The tap already hid the texture, and Update takes no tap on a hidden one.
         lighterTexture.enabled = false;
         // The camera switch comes 2 seconds after the tap in total (0.3 + 1.7).
         yield return new WaitForSeconds(1.7f);

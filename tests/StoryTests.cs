@@ -92,7 +92,9 @@ public class StoryTests : PlayingTest
 		Assert.False (place);
 
 		Scenes.Tap (ready.Lighter);
+		Scenes.Tap (ready.Lighter);
 		Host.Run (0.3f);
+		Assert.Single (Host.Lines, l => l == "sound SoundEffects: UseLighter 1");
 		Assert.True (lighter.fuseOn.activeSelf);
 		Assert.False (Control.enabled || ready.Lighter.enabled || ready.GetComponent<BoxCollider> ().enabled);
 		Host.Run (1.7f);
