@@ -38,10 +38,11 @@ public class PlayerFalls : MonoBehaviour {
     public virtual void  Start (){}
     public virtual void  Update (){
 
-        // Starts a new Fading coroutine on every frame while the flag is true, so several can run
-        // at once until teleportPlayer clears it.
+        // Starts one Fading coroutine when the flag is set, and clears the flag so the next frame
+        // does not start another.
         if(playerHasFalling == true){  
             StartCoroutine((((FadeOutIn)(blackFade.GetComponent(typeof(FadeOutIn))))).Fading());
+            playerHasFalling = false;
         }        
     }
     /// <summary>
@@ -86,7 +87,7 @@ public class PlayerFalls : MonoBehaviour {
         playerStands.SetActive(true);
         dirtFalling.SetActive(true);
 
-        // Clearing the flag here stops the per-frame fade starts in Update.
+        // Update has already cleared the flag when it started the fade.
         playerHasFalling = false;
         playerFalls.SetActive(false);
 

@@ -18,14 +18,14 @@ public class RatTrigger : MonoBehaviour {
     public virtual void  OnTriggerEnter ( Collider other  ){
         if(other.transform.tag == "Player"){
             rat.SetActive( true );    
-            StartCoroutine(ratDestroy());
+            (((SoundEffectsScript)(soundEffectHolder.GetComponent(typeof(SoundEffectsScript))))).StartCoroutine(ratDestroy());
             Destroy(gameObject);
 
         }
     }
     /// <summary>
-    /// The coroutine belongs to this component, so destroying this object ends it before the rat is
-    /// removed.
+    /// The coroutine runs on the sound effects holder, so it outlives this trigger and removes the
+    /// rat.
     /// </summary>
     public virtual IEnumerator  ratDestroy (){
         (((SoundEffectsScript)(soundEffectHolder.GetComponent(typeof(SoundEffectsScript))))).ratNoice();

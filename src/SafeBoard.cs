@@ -310,14 +310,13 @@ public class SafeBoard : MonoBehaviour
 					number4.text = number.ToString() ;
 				}
 				else if(buttonGreen.guiTexture.HitTest(t.position)){
-					// Comparison is on the displayed text, not the flags. After a reset every slot
-					// reads "0", so a code of 0,0,0,0 is accepted without any digit being pressed.
-					// Each correct digit must be a single digit 0-9 or its string can never match
-					// a slot.
+					// Comparison is on the displayed text once all four slots are entered (slots
+					// fill in order, so the fourth flag stands for all). Each correct digit must be
+					// a single digit 0-9 or its string can never match a slot.
 					if(number1.text == CorrectNumber1.ToString()){
 						if(number2.text == CorrectNumber2.ToString()){
 							if(number3.text == CorrectNumber3.ToString()){
-								if(number4.text == CorrectNumber4.ToString()){
+								if(number4Check && number4.text == CorrectNumber4.ToString()){
 						            // On success the safe board hides itself, so this Update stops
 						            // running; player movement is turned back on, undoing what
 						            // touchSafeDoor disabled.
