@@ -13,7 +13,7 @@ public class AxeTrap : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual System.Collections.IEnumerator Start() {
 		yield return new UnityEngine.WaitForSeconds(1);
-		((UnityEngine.Collider) axeCollider.GetComponent< UnityEngine.BoxCollider>()).enabled = false;
+		axeCollider.GetComponent<UnityEngine.BoxCollider>().enabled = false;
 	}
 	
 	public bool playerHurt;
@@ -36,14 +36,14 @@ public class AxeTrap : UnityEngine.MonoBehaviour {
 	/// hurt only once.
 	/// </summary>
 	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
-		if (((UnityEngine.Transform) other.transform).tag == "Player") {
-			((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).health = ((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).health - 40;
-			((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).DecreaseHealthGas();
-			((SidescrollControl) healthHolder.GetComponent(typeof(SidescrollControl))).playerHurt = true;
+		if (other.transform.tag == "Player") {
+			healthHolder.GetComponent<PlayerHealthOwn>().health = healthHolder.GetComponent<PlayerHealthOwn>().health - 40;
+			healthHolder.GetComponent<PlayerHealthOwn>().DecreaseHealthGas();
+			healthHolder.GetComponent<SidescrollControl>().playerHurt = true;
 			playerHurt = true;
 			// this is for health back
 			healthBack = false;
-			((UnityEngine.Collider) axeCollider.GetComponent< UnityEngine.BoxCollider>()).enabled = false;
+			axeCollider.GetComponent<UnityEngine.BoxCollider>().enabled = false;
 		}
 	}
 	

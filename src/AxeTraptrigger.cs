@@ -19,8 +19,8 @@ public class AxeTraptrigger : UnityEngine.MonoBehaviour {
 	/// only once.
 	/// </summary>
 	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
-		if (((UnityEngine.Transform) other.transform).tag == "Player") {
-			((SoundEffectsScript) soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).yxaTrap();
+		if (other.transform.tag == "Player") {
+			soundEffectsHolder.GetComponent<SoundEffectsScript>().yxaTrap();
 			axe.SetActive(true);
 			UnityEngine.GameObject.Destroy(this.gameObject);
 		}

@@ -11,8 +11,8 @@ public class BatTrigger : UnityEngine.MonoBehaviour {
 	/// Fires once: the trigger object is destroyed right after the bats appear.
 	/// </summary>
 	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
-		if (((UnityEngine.Transform) other.transform).tag == "Player") {
-			((SoundEffectsScript) soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).batsSound();
+		if (other.transform.tag == "Player") {
+			soundEffectsHolder.GetComponent<SoundEffectsScript>().batsSound();
 			bats.SetActive(true);
 			UnityEngine.GameObject.Destroy(this.gameObject);
 		}

@@ -29,10 +29,10 @@ public class CatAttack : UnityEngine.MonoBehaviour {
 	/// The collider stays active, so every new entry by the player costs damage again.
 	/// </summary>
 	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
-		if (((UnityEngine.Transform) other.transform).tag == "Player") {
-			((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).health = ((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).health - damage;
-			((SidescrollControl) healthHolder.GetComponent(typeof(SidescrollControl))).playerHurt = true;
-			((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).DecreaseHealthGas();
+		if (other.transform.tag == "Player") {
+			healthHolder.GetComponent<PlayerHealthOwn>().health = healthHolder.GetComponent<PlayerHealthOwn>().health - damage;
+			healthHolder.GetComponent<SidescrollControl>().playerHurt = true;
+			healthHolder.GetComponent<PlayerHealthOwn>().DecreaseHealthGas();
 			playerHurt = true;
 		}
 	}

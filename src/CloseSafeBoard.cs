@@ -43,13 +43,13 @@ public class CloseSafeBoard : MonoBehaviour {
                 number3.text = number.ToString();
                 number4.text = number.ToString();
 
-                (((SafeBoard)(numberCheckHolder.GetComponent(typeof(SafeBoard))))).number1Check = false;
-                (((SafeBoard)(numberCheckHolder.GetComponent(typeof(SafeBoard))))).number2Check = false;
-                (((SafeBoard)(numberCheckHolder.GetComponent(typeof(SafeBoard))))).number3Check = false;
-                (((SafeBoard)(numberCheckHolder.GetComponent(typeof(SafeBoard))))).number4Check = false;
+                numberCheckHolder.GetComponent<SafeBoard>().number1Check = false;
+                numberCheckHolder.GetComponent<SafeBoard>().number2Check = false;
+                numberCheckHolder.GetComponent<SafeBoard>().number3Check = false;
+                numberCheckHolder.GetComponent<SafeBoard>().number4Check = false;
 
                 textErrorHolder.SetActive(false);
-                (((SidescrollControl)(Playerscript.GetComponent(typeof(SidescrollControl))))).enabled = true;
+                Playerscript.GetComponent<SidescrollControl>().enabled = true;
                  }
             i++;
         }   

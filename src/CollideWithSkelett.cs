@@ -37,22 +37,22 @@ public class CollideWithSkelett : UnityEngine.MonoBehaviour {
 	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
 		// The skeleton collapse sound plays at once and the skelettRasar coroutine runs alongside
 		// it, before the skeleton walk starts.
-		if (((UnityEngine.Transform) other.transform).tag == "Skelett") {
-			((SoundEffectsScript) soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).skelettRasarIhop();
-			StartCoroutine(((SoundEffectsScript) soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).skelettRasar());
-			((skelettRasarIhop) skelettKiller.GetComponent(typeof(skelettRasarIhop))).skelettwalks();
-			((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).health = ((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).health - 40;
-			((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).DecreaseHealthGas();
-			((SidescrollControl) healthHolder.GetComponent(typeof(SidescrollControl))).playerHurt = true;
+		if (other.transform.tag == "Skelett") {
+			soundEffectsHolder.GetComponent<SoundEffectsScript>().skelettRasarIhop();
+			StartCoroutine(soundEffectsHolder.GetComponent<SoundEffectsScript>().skelettRasar());
+			skelettKiller.GetComponent<skelettRasarIhop>().skelettwalks();
+			healthHolder.GetComponent<PlayerHealthOwn>().health = healthHolder.GetComponent<PlayerHealthOwn>().health - 40;
+			healthHolder.GetComponent<PlayerHealthOwn>().DecreaseHealthGas();
+			healthHolder.GetComponent<SidescrollControl>().playerHurt = true;
 			playerHurt = true;
 			// this is for health back
 			healthBack = false;
-		} else if (((UnityEngine.Transform) other.transform).tag == "MomHand") {
+		} else if (other.transform.tag == "MomHand") {
 			UnityEngine.MonoBehaviour.print("Mom Hitting Me!!!");
-			((SoundEffectsScript) soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).momHitPlayer();
-			((SidescrollControl) healthHolder.GetComponent(typeof(SidescrollControl))).playerHurt = true;
-			((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).health = ((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).health - momDamage;
-			((PlayerHealthOwn) healthHolder.GetComponent(typeof(PlayerHealthOwn))).DecreaseHealthGas();
+			soundEffectsHolder.GetComponent<SoundEffectsScript>().momHitPlayer();
+			healthHolder.GetComponent<SidescrollControl>().playerHurt = true;
+			healthHolder.GetComponent<PlayerHealthOwn>().health = healthHolder.GetComponent<PlayerHealthOwn>().health - momDamage;
+			healthHolder.GetComponent<PlayerHealthOwn>().DecreaseHealthGas();
 			playerHurt = true;
 			// this is for health back
 			healthBack = false;

@@ -29,11 +29,11 @@ public class DollAndBloodTrigger : UnityEngine.MonoBehaviour {
 	/// the scripted scene.
 	/// </summary>
 	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
-		if (((UnityEngine.Transform) other.transform).tag == "Player") {
-			((UnityEngine.Behaviour) ((SidescrollControl) player.GetComponent(typeof(SidescrollControl)))).enabled = false;
-			((FootSteps) footstep.GetComponent(typeof(FootSteps))).stopwalk();
+		if (other.transform.tag == "Player") {
+			player.GetComponent<SidescrollControl>().enabled = false;
+			footstep.GetComponent<FootSteps>().stopwalk();
 			animHolder.animation.CrossFade("Idle");
-			((SoundEffectsScript) soundeffectsHolder.GetComponent(typeof(SoundEffectsScript))).flashFlicker();
+			soundeffectsHolder.GetComponent<SoundEffectsScript>().flashFlicker();
 			StartCoroutine(timerDollBlood());
 		}
 	}
@@ -48,7 +48,7 @@ public class DollAndBloodTrigger : UnityEngine.MonoBehaviour {
 		yield return new UnityEngine.WaitForSeconds(0.1f);
 		flashlightOff.SetActive(true);
 		yield return new UnityEngine.WaitForSeconds(0.5f);
-		((SoundEffectsScript) soundeffectsHolder.GetComponent(typeof(SoundEffectsScript))).flashLightOnOff();
+		soundeffectsHolder.GetComponent<SoundEffectsScript>().flashLightOnOff();
 		doll2.SetActive(true);
 		doll.SetActive(false);
 		yield return new UnityEngine.WaitForSeconds(2.8f);
@@ -59,8 +59,8 @@ public class DollAndBloodTrigger : UnityEngine.MonoBehaviour {
 	/// then the key appears and the trigger is destroyed so the scene never repeats.
 	/// </summary>
 	public virtual System.Collections.IEnumerator dollShowBlood() {
-		((SoundEffectsScript) soundeffectsHolder.GetComponent(typeof(SoundEffectsScript))).seeDollSound();
-		((UnityEngine.Behaviour) ((SidescrollControl) player.GetComponent(typeof(SidescrollControl)))).enabled = true;
+		soundeffectsHolder.GetComponent<SoundEffectsScript>().seeDollSound();
+		player.GetComponent<SidescrollControl>().enabled = true;
 		flashlightOff.SetActive(false);
 		yield return new UnityEngine.WaitForSeconds(2);
 		flashlightOff.SetActive(true);

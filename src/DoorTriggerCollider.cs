@@ -16,9 +16,9 @@ public class DoorTriggerCollider : UnityEngine.MonoBehaviour {
 	/// The door button is shown only while the player stands inside this trigger.
 	/// </summary>
 	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
-		if (((UnityEngine.Transform) other.transform).tag == "Player") doorButton.SetActive(true);
+		if (other.transform.tag == "Player") doorButton.SetActive(true);
 	}
 	public virtual void OnTriggerExit( UnityEngine.Collider other) {
-		if (((UnityEngine.Transform) other.transform).tag == "Player") doorButton.SetActive(false);
+		if (other.transform.tag == "Player") doorButton.SetActive(false);
 	}
 }

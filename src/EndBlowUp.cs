@@ -60,7 +60,7 @@ public class EndBlowUp : UnityEngine.MonoBehaviour {
 	public virtual void Update() {
 		bool @is = true;
 		if (cameraZoomOn == @is) {
-			((UnityEngine.Camera) endCameraAnim.GetComponent(typeof(UnityEngine.Camera))).orthographicSize = ((UnityEngine.Camera) endCameraAnim.GetComponent(typeof(UnityEngine.Camera))).orthographicSize - timerSize * UnityEngine.Time.deltaTime;
+			endCameraAnim.GetComponent<UnityEngine.Camera>().orthographicSize = endCameraAnim.GetComponent<UnityEngine.Camera>().orthographicSize - timerSize * UnityEngine.Time.deltaTime;
 			UnityEngine.Vector3 tmp0 = endCameraAnim.transform.position;
 			float tmp1 = (endCameraAnim.transform.position.y - timerPos * UnityEngine.Time.deltaTime);
 			tmp0.y = tmp1;
@@ -69,7 +69,7 @@ public class EndBlowUp : UnityEngine.MonoBehaviour {
 		}
 		// Zoom stops once size reaches 1 or less; the check runs every frame, so the last step may
 		// go slightly below 1.
-		if (((UnityEngine.Camera) endCameraAnim.GetComponent(typeof(UnityEngine.Camera))).orthographicSize <= 1) cameraZoomOn = false;
+		if (endCameraAnim.GetComponent<UnityEngine.Camera>().orthographicSize <= 1) cameraZoomOn = false;
 	}
 	
 	/// <summary>
@@ -84,7 +84,7 @@ public class EndBlowUp : UnityEngine.MonoBehaviour {
 		yield return new UnityEngine.WaitForSeconds(7);
 		UnityEngine.GameObject.Destroy(lighterSymbol);
 		endCameraAnim.animation.Play("EndCameraShakeAnim");
-		((ExplosionSound) soundEffectsHolder.GetComponent(typeof(ExplosionSound))).explosion();
+		soundEffectsHolder.GetComponent<ExplosionSound>().explosion();
 		explosion.SetActive(true);
 		smoke.SetActive(true);
 		stoneFront.SetActive(true);
@@ -106,23 +106,23 @@ public class EndBlowUp : UnityEngine.MonoBehaviour {
 		// Speed is set after the cross-fade on the same state, so it applies to the walk now
 		// playing.
 		playerAnim.animation["Walk"].speed = 1.9f;
-		((FootstepsEnd) footstepsHolder.GetComponent(typeof(FootstepsEnd))).PlayerFootsteps();
+		footstepsHolder.GetComponent<FootstepsEnd>().PlayerFootsteps();
 		GirlAnim.animation.CrossFade("GirlWalk");
 		GirlAnim.animation["GirlWalk"].speed = 2;
 		yield return new UnityEngine.WaitForSeconds(5);
 		GirlAnim.animation.CrossFade("GirlIdle");
-		((FootstepsEnd) footstepsHolder.GetComponent(typeof(FootstepsEnd))).PlayerFootstepsStop();
+		footstepsHolder.GetComponent<FootstepsEnd>().PlayerFootstepsStop();
 		playerAnim.animation.CrossFade("PlayerEndThrowFlashlight");
 		yield return new UnityEngine.WaitForSeconds(1.5f);
-		((ExplosionSound) soundEffectsHolder.GetComponent(typeof(ExplosionSound))).dropFlashlight();
+		soundEffectsHolder.GetComponent<ExplosionSound>().dropFlashlight();
 		yield return new UnityEngine.WaitForSeconds(1.5f);
 		flashlight.transform.parent = null;
 		playerAnim.animation.CrossFade("Walk2");
 		playerAnim.animation["Walk2"].speed = 1.9f;
 		GirlAnim.animation.CrossFade("GirlWalk");
 		GirlAnim.animation["GirlWalk"].speed = 2;
-		((FootstepsEnd) footstepsHolder.GetComponent(typeof(FootstepsEnd))).PlayerFootsteps();
-		((FootstepsEnd) footstepsHolder.GetComponent(typeof(FootstepsEnd))).fade = true;
+		footstepsHolder.GetComponent<FootstepsEnd>().PlayerFootsteps();
+		footstepsHolder.GetComponent<FootstepsEnd>().fade = true;
 		StartCoroutine(cameraZoom());
 	}
 	
@@ -133,14 +133,14 @@ public class EndBlowUp : UnityEngine.MonoBehaviour {
 	public virtual System.Collections.IEnumerator cameraZoom() {
 		cameraZoomOn = true;
 		yield return new UnityEngine.WaitForSeconds(6);
-		((ExplosionSound) soundEffectsHolder.GetComponent(typeof(ExplosionSound))).handGround();
+		soundEffectsHolder.GetComponent<ExplosionSound>().handGround();
 		player.SetActive(false);
 		ghostHand.SetActive(true);
 		yield return new UnityEngine.WaitForSeconds(4);
 		blackScreen.SetActive(true);
 		yield return new UnityEngine.WaitForSeconds(1);
 		TheEndText.SetActive(true);
-		((ExplosionSound) soundEffectsHolder.GetComponent(typeof(ExplosionSound))).theEnd();
+		soundEffectsHolder.GetComponent<ExplosionSound>().theEnd();
 		yield return new UnityEngine.WaitForSeconds(5);
 		TheEndText.SetActive(false);
 		yield return new UnityEngine.WaitForSeconds(4);

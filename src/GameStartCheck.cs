@@ -14,14 +14,14 @@ public class GameStartCheck : UnityEngine.MonoBehaviour {
 	public virtual void Start() {
 		bool @is = true;
 		if (BetweenSceneScript.difficultyEasy == @is) {
-			((PlayerHealthOwn) player.GetComponent(typeof(PlayerHealthOwn))).healthDecrease = 40;
-			((CollideWithSkelett) player.GetComponent(typeof(CollideWithSkelett))).momDamage = 15;
+			player.GetComponent<PlayerHealthOwn>().healthDecrease = 40;
+			player.GetComponent<CollideWithSkelett>().momDamage = 15;
 		} else if (BetweenSceneScript.difficultyMedium == @is) {
-			((PlayerHealthOwn) player.GetComponent(typeof(PlayerHealthOwn))).healthDecrease = 100;
-			((CollideWithSkelett) player.GetComponent(typeof(CollideWithSkelett))).momDamage = 20;
+			player.GetComponent<PlayerHealthOwn>().healthDecrease = 100;
+			player.GetComponent<CollideWithSkelett>().momDamage = 20;
 		} else if (BetweenSceneScript.difficultyHard == @is) {
-			((PlayerHealthOwn) player.GetComponent(typeof(PlayerHealthOwn))).healthDecrease = 150;
-			((CollideWithSkelett) player.GetComponent(typeof(CollideWithSkelett))).momDamage = 35;
+			player.GetComponent<PlayerHealthOwn>().healthDecrease = 150;
+			player.GetComponent<CollideWithSkelett>().momDamage = 35;
 		}
 	}
 	

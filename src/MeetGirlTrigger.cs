@@ -24,9 +24,9 @@ public class MeetGirlTrigger : MonoBehaviour
 	public void OnTriggerEnter(Collider other){
 		
 		if(other.transform.tag == "Player"){
-			((SidescrollControl)playerControl.GetComponent(typeof(SidescrollControl))).enabled = false;
+			playerControl.GetComponent<SidescrollControl>().enabled = false;
 			playerAnim.animation.Play("Idle");
-			((FootSteps)footstepHolder.GetComponent(typeof(FootSteps))).stopwalk();
+			footstepHolder.GetComponent<FootSteps>().stopwalk();
 			// Controls stay hidden while input is disabled and are restored when the girl arrives.
 			pilLeft.SetActive(false);
 			pilRight.SetActive(false);
@@ -37,7 +37,7 @@ public class MeetGirlTrigger : MonoBehaviour
 		
 		else if(other.transform.tag == "girl"){
 			girlOnPlayer.SetActive(true);
-			((SidescrollControl)playerControl.GetComponent(typeof(SidescrollControl))).enabled = true;
+			playerControl.GetComponent<SidescrollControl>().enabled = true;
 			pilLeft.SetActive(true);
 			pilRight.SetActive(true);
 			// Removing the girl's parent and this trigger leaves only the girl on the player, so

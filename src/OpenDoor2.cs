@@ -21,11 +21,11 @@ public class OpenDoor2 : MonoBehaviour {
 				// still starts another move coroutine and fade.
 				if(doorOpen==false){
 					doorOpen=true;
-					((SoundEffectsScript)soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).DoorOpenClosed();
+					soundEffectsHolder.GetComponent<SoundEffectsScript>().DoorOpenClosed();
 				}
 				StartCoroutine(OpenDoor());
-				StartCoroutine(((FadeOutIn)blackFade.GetComponent(typeof(FadeOutIn))).Fading());
-				((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=false;
+				StartCoroutine(blackFade.GetComponent<FadeOutIn>().Fading());
+				player.GetComponent<SidescrollControl>().enabled=false;
 			}
 		}
 	}
@@ -38,7 +38,7 @@ public class OpenDoor2 : MonoBehaviour {
 		player.transform.localPosition = new Vector3(0,1,0);
 		// The camera's local X takes the target's world Y, not its X.
 		Camera.main.transform.localPosition = new Vector3(target.position.y,1.373329f,-1.832337f);
-		((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=true;
+		player.GetComponent<SidescrollControl>().enabled=true;
 		doorOpen=false;
 	}
 

@@ -22,11 +22,11 @@ public class OpenDoorActivateSlendrina2 : MonoBehaviour {
 				// move and fade.
 				if(doorOpen==false){
 					doorOpen=true;
-					((SoundEffectsScript)soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).DoorOpenClosed();
+					soundEffectsHolder.GetComponent<SoundEffectsScript>().DoorOpenClosed();
 				}
 				StartCoroutine(OpenDoor());
-				StartCoroutine(((FadeOutIn)blackFade.GetComponent(typeof(FadeOutIn))).Fading());
-				((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=false;
+				StartCoroutine(blackFade.GetComponent<FadeOutIn>().Fading());
+				player.GetComponent<SidescrollControl>().enabled=false;
 			}
 		}
 	}
@@ -39,7 +39,7 @@ public class OpenDoorActivateSlendrina2 : MonoBehaviour {
 		player.transform.localPosition = new Vector3(0,1,0);
 		// Camera local X is taken from the target's Y; the Y and Z values are fixed for all rooms.
 		Camera.main.transform.localPosition = new Vector3(target.position.y,1.373329f,-1.832337f);
-		((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=true;
+		player.GetComponent<SidescrollControl>().enabled=true;
 		doorOpen=false;
 	}
 

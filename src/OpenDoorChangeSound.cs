@@ -23,11 +23,11 @@ public class OpenDoorChangeSound : MonoBehaviour {
 				// move and fade.
 				if(doorOpen == false){
 					doorOpen=true;
-					((SoundEffectsScript)soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).DoorOpenClosed();
+					soundEffectsHolder.GetComponent<SoundEffectsScript>().DoorOpenClosed();
 				}
 				StartCoroutine(OpenDoor());
-				StartCoroutine(((FadeOutIn)blackFade.GetComponent(typeof(FadeOutIn))).Fading());
-				((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=false;
+				StartCoroutine(blackFade.GetComponent<FadeOutIn>().Fading());
+				player.GetComponent<SidescrollControl>().enabled=false;
 			}
 		}
 	}
@@ -35,13 +35,13 @@ public class OpenDoorChangeSound : MonoBehaviour {
 	public virtual System.Collections.IEnumerator  OpenDoor (){
 		slendrina.SetActive(false);
 		yield return new WaitForSeconds (0.5f);
-		((changeBackgroundSound)rainSoundHolder.GetComponent(typeof(changeBackgroundSound))).changeToCricker();
+		rainSoundHolder.GetComponent<changeBackgroundSound>().changeToCricker();
 		// The volume is set after the clip switch so the switch cannot override it.
 		rainSoundHolder.audio.volume=rainVolume;
 		playerPosition.transform.position = new Vector3(playerX,-1.338002f,playerZ);
 		player.transform.localPosition = new Vector3(0,1,0);
 		Camera.main.transform.localPosition = new Vector3(target.position.y,1.373329f,-1.832337f);
-		((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=true;
+		player.GetComponent<SidescrollControl>().enabled=true;
 		doorOpen=false;
 	}
 

@@ -23,11 +23,11 @@ public class OpenDoorResetMom : MonoBehaviour {
 				// move and fade.
 				if(doorOpen==false){
 					doorOpen=true;
-					((SoundEffectsScript)soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).DoorOpenClosed();
+					soundEffectsHolder.GetComponent<SoundEffectsScript>().DoorOpenClosed();
 				}
 				StartCoroutine(OpenDoor());
-				StartCoroutine(((FadeOutIn)blackFade.GetComponent(typeof(FadeOutIn))).Fading());
-				((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=false;
+				StartCoroutine(blackFade.GetComponent<FadeOutIn>().Fading());
+				player.GetComponent<SidescrollControl>().enabled=false;
 			}
 		}
 	}
@@ -36,14 +36,14 @@ public class OpenDoorResetMom : MonoBehaviour {
 		// A dead mom is left where she is; only a living one is reset.
 		if(momDead==false){
 			mom.transform.localPosition = new Vector3(-11.67169f,-0.8495214f,1.825155f);
-			((MomWalk)mom.GetComponent(typeof(MomWalk))).roarHasPlayed=false;
+			mom.GetComponent<MomWalk>().roarHasPlayed=false;
 		}
 		yield return new WaitForSeconds (0.5f);
 		playerPosition.transform.position = new Vector3(playerX,-1.338002f,playerZ);
 		player.transform.localPosition = new Vector3(0,1,0);
 		// Camera local X is taken from the target's Y; the Y and Z values are fixed for all rooms.
 		Camera.main.transform.localPosition = new Vector3(target.position.y,1.373329f,-1.832337f);
-		((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=true;
+		player.GetComponent<SidescrollControl>().enabled=true;
 		doorOpen=false;
 	}
 

@@ -21,23 +21,23 @@ public class OpenDoorStopGas : MonoBehaviour {
 				// move and fade.
 				if(doorOpen==false){
 					doorOpen=true;
-					((SoundEffectsScript)soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).DoorOpenClosed();
+					soundEffectsHolder.GetComponent<SoundEffectsScript>().DoorOpenClosed();
 				}
 				StartCoroutine(OpenDoor());
-				StartCoroutine(((FadeOutIn)blackFade.GetComponent(typeof(FadeOutIn))).Fading());
-				((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=false;
+				StartCoroutine(blackFade.GetComponent<FadeOutIn>().Fading());
+				player.GetComponent<SidescrollControl>().enabled=false;
 			}
 		}
 	}
 
 	public virtual System.Collections.IEnumerator  OpenDoor (){
-		((playGasSound)gasSoundHolder.GetComponent(typeof(playGasSound))).gasNo();
+		gasSoundHolder.GetComponent<playGasSound>().gasNo();
 		yield return new WaitForSeconds (0.5f);
 		playerPosition.transform.position = new Vector3(playerX,-1.338002f,playerZ);
 		player.transform.localPosition = new Vector3(0,1,0);
 		// Camera local X is taken from the target's Y; the Y and Z values are fixed for all rooms.
 		Camera.main.transform.localPosition = new Vector3(target.position.y,1.373329f,-1.832337f);
-		((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=true;
+		player.GetComponent<SidescrollControl>().enabled=true;
 		doorOpen=false;
 	}
 

@@ -31,17 +31,17 @@ public class OpenFullVersionDoor : MonoBehaviour {
 					// another move and fade.
 					if(doorOpen==false){
 						doorOpen=true;
-						((SoundEffectsScript)soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).DoorOpenClosed();
+						soundEffectsHolder.GetComponent<SoundEffectsScript>().DoorOpenClosed();
 					}
 					StartCoroutine(OpenDoor());
-					StartCoroutine(((FadeOutIn)blackFade.GetComponent(typeof(FadeOutIn))).Fading());
-					((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=false;
+					StartCoroutine(blackFade.GetComponent<FadeOutIn>().Fading());
+					player.GetComponent<SidescrollControl>().enabled=false;
 				
 				} else {
 					// The text object is activated before TextDisapear.timer is called on it.
 					textHolderDoorLocked.SetActive(true);
-					((SoundEffectsScript)soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))).DoorLocked();
-					((TextDisapear)textHolderDoorLocked.GetComponent(typeof(TextDisapear))).timer();
+					soundEffectsHolder.GetComponent<SoundEffectsScript>().DoorLocked();
+					textHolderDoorLocked.GetComponent<TextDisapear>().timer();
 				}
 			}
 		}
@@ -54,7 +54,7 @@ public class OpenFullVersionDoor : MonoBehaviour {
 		playerPosition.transform.position = new Vector3(playerX,-1.338002f,playerZ);
 		player.transform.localPosition = new Vector3(0,1,0);
 		Camera.main.transform.localPosition = new Vector3(target.position.y,1.373329f,-1.832337f);
-		((SidescrollControl)player.GetComponent(typeof(SidescrollControl))).enabled=true;
+		player.GetComponent<SidescrollControl>().enabled=true;
 		doorOpen=false;
 	}
 

@@ -41,7 +41,7 @@ public class PlayerFalls : MonoBehaviour {
         // Starts one Fading coroutine when the flag is set, and clears the flag so the next frame
         // does not start another.
         if(playerHasFalling == true){  
-            StartCoroutine((((FadeOutIn)(blackFade.GetComponent(typeof(FadeOutIn))))).Fading());
+            StartCoroutine(blackFade.GetComponent<FadeOutIn>().Fading());
             playerHasFalling = false;
         }        
     }
@@ -60,9 +60,9 @@ public class PlayerFalls : MonoBehaviour {
             PilLeft.SetActive(false);
             PilRight.SetActive(false);
 
-            (((SoundEffectsScript)(soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))))).playerFallFloor();
+            soundEffectsHolder.GetComponent<SoundEffectsScript>().playerFallFloor();
 
-            (((FootSteps)(footstepHolder.GetComponent(typeof(FootSteps))))).stopwalk();
+            footstepHolder.GetComponent<FootSteps>().stopwalk();
             // After one second the teleport starts; the flag is set only after that, so fading
             // begins after the wait.
             yield return new WaitForSeconds(1);
@@ -82,7 +82,7 @@ public class PlayerFalls : MonoBehaviour {
         
         // The camera's local X takes the target's world Y value.
         Camera.main.transform.localPosition = new Vector3(target.position.y, 1.373329f, -1.404306f);
-        (((SidescrollControl)(player.GetComponent(typeof(SidescrollControl))))).enabled = true;
+        player.GetComponent<SidescrollControl>().enabled = true;
         
         playerStands.SetActive(true);
         dirtFalling.SetActive(true);

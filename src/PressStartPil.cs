@@ -29,8 +29,8 @@ public class PressStartPil : MonoBehaviour {
                 Debug.Log("Tryckt på knapp!");
                 // harTryckt makes the start actions run once, even if more presses follow.
                 if(!harTryckt){
-                    StartCoroutine((((GameStarts)(startGameHolder.GetComponent(typeof(GameStarts))))).finnishReading());
-                    (((SoundEffectsScript)(soundHolder.GetComponent(typeof(SoundEffectsScript))))).startSound();
+                    StartCoroutine(startGameHolder.GetComponent<GameStarts>().finnishReading());
+                    soundHolder.GetComponent<SoundEffectsScript>().startSound();
                     StartCoroutine( startFade());
                     harTryckt = true;
                 }

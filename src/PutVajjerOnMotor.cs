@@ -25,10 +25,10 @@ public class PutVajjerOnMotor : MonoBehaviour {
             touch = Input.touches[i];
             if (touch.phase == TouchPhase.Ended)
                 if(guiTexture.HitTest(touch.position))
-                    if((((VajjerOnMotorTrigger)(motorTrigger.GetComponent(typeof(VajjerOnMotorTrigger))))).standInPosition == test){
-                        (((SoundEffectsScript)(soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))))).electricMotorMetalStop();
+                    if(motorTrigger.GetComponent<VajjerOnMotorTrigger>().standInPosition == test){
+                        soundEffectsHolder.GetComponent<SoundEffectsScript>().electricMotorMetalStop();
                         vajjer.SetActive( true );
-                        (((PickUpObjects)(knappHolder.GetComponent(typeof(PickUpObjects))))).vajjerOK = true;
+                        knappHolder.GetComponent<PickUpObjects>().vajjerOK = true;
                         motor.animation.Stop("MotorAnim");
 
                         // Destroying the trigger and this button makes the wire placement happen

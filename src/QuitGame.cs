@@ -14,7 +14,7 @@ public class QuitGame : MonoBehaviour {
         // while timeScale is 0, so other scripts must resume it.
         if (Input.GetKeyDown(KeyCode.Escape)) {
             quitGameMenu.SetActive( true );
-            (((SidescrollControl)(player.GetComponent(typeof(SidescrollControl))))).enabled = false;
+            player.GetComponent<SidescrollControl>().enabled = false;
 
             Time.timeScale = 0;
         }   

@@ -18,7 +18,7 @@ public class RatTrigger : MonoBehaviour {
     public virtual void  OnTriggerEnter ( Collider other  ){
         if(other.transform.tag == "Player"){
             rat.SetActive( true );    
-            (((SoundEffectsScript)(soundEffectHolder.GetComponent(typeof(SoundEffectsScript))))).StartCoroutine(ratDestroy());
+            soundEffectHolder.GetComponent<SoundEffectsScript>().StartCoroutine(ratDestroy());
             Destroy(gameObject);
 
         }
@@ -28,7 +28,7 @@ public class RatTrigger : MonoBehaviour {
     /// rat.
     /// </summary>
     public virtual IEnumerator  ratDestroy (){
-        (((SoundEffectsScript)(soundEffectHolder.GetComponent(typeof(SoundEffectsScript))))).ratNoice();
+        soundEffectHolder.GetComponent<SoundEffectsScript>().ratNoice();
         yield return new WaitForSeconds(5);
         Destroy(rat);    
     }

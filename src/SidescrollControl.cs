@@ -72,9 +72,9 @@ public class SidescrollControl : MonoBehaviour
 	{
 		myTransform = transform;
 		// thisTransform and myTransform hold the same Transform.
-		thisTransform = (Transform)GetComponent (typeof(Transform)); // Cache this
+		thisTransform = GetComponent<Transform>(); // Cache this
 				
-		character = (CharacterController)GetComponent (typeof(CharacterController)); // Cache this
+		character = GetComponent<CharacterController>(); // Cache this
 		
 		// If no object named PlayerSpawn exists, the player keeps its scene position.
 		GameObject spawnPoint = GameObject.Find ("PlayerSpawn");
@@ -282,11 +282,11 @@ public class SidescrollControl : MonoBehaviour
 			if (hit.collider.gameObject.CompareTag("Slendrina"))
 			{
 				print("See Slendrina!");
-				(slendrina.GetComponent(typeof(SlendrinaScript)) as SlendrinaScript).isVisible = true;
+				slendrina.GetComponent<SlendrinaScript>().isVisible = true;
 			}	
 		}
 		else
-			(slendrina.GetComponent(typeof(SlendrinaScript)) as SlendrinaScript).isVisible = false;
+			slendrina.GetComponent<SlendrinaScript>().isVisible = false;
 			
 		
 		//Attack on SEE
@@ -297,7 +297,7 @@ public class SidescrollControl : MonoBehaviour
 			// sound plays once per encounter.
 			slendrinaAttacked = true;
 			print("Slendrina Attack!");
-			(slendrina.GetComponent(typeof(SlendrinaScript)) as SlendrinaScript).attackingPlayer = true;
+			slendrina.GetComponent<SlendrinaScript>().attackingPlayer = true;
 			playerHealth.GetComponent<PlayerHealthOwn>().DecreaseHealth();
 	
 			if (!hasPlayedSeenSound)

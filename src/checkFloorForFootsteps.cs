@@ -19,34 +19,34 @@ public class checkFloorForFootsteps : MonoBehaviour {
                 // too.
                 if (collision.collider.gameObject.tag == "Wood")
         {
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).woodWalk = true;
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).concreteWalk = false;
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).grassWalk = false;
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).wetWalk = false;
+            footstepsScriptHolder.GetComponent<FootSteps>().woodWalk = true;
+            footstepsScriptHolder.GetComponent<FootSteps>().concreteWalk = false;
+            footstepsScriptHolder.GetComponent<FootSteps>().grassWalk = false;
+            footstepsScriptHolder.GetComponent<FootSteps>().wetWalk = false;
         }
         
         else if (collision.collider.gameObject.tag == "Concrete")
         {
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).woodWalk = false;
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).concreteWalk = true;
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).grassWalk = false;
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).wetWalk = false;      
+            footstepsScriptHolder.GetComponent<FootSteps>().woodWalk = false;
+            footstepsScriptHolder.GetComponent<FootSteps>().concreteWalk = true;
+            footstepsScriptHolder.GetComponent<FootSteps>().grassWalk = false;
+            footstepsScriptHolder.GetComponent<FootSteps>().wetWalk = false;      
         }
 
         else if(collision.collider.gameObject.tag == "Grass")
         {  
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).woodWalk = false;
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).concreteWalk = false;
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).grassWalk = true;
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).wetWalk = false;  
+            footstepsScriptHolder.GetComponent<FootSteps>().woodWalk = false;
+            footstepsScriptHolder.GetComponent<FootSteps>().concreteWalk = false;
+            footstepsScriptHolder.GetComponent<FootSteps>().grassWalk = true;
+            footstepsScriptHolder.GetComponent<FootSteps>().wetWalk = false;  
         }
         
         else if(collision.collider.gameObject.tag == "Wet")
         {  
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).woodWalk = false;
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).concreteWalk = false;
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).wetWalk = true;
-            (((FootSteps)(footstepsScriptHolder.GetComponent(typeof(FootSteps))))).grassWalk = false;  
+            footstepsScriptHolder.GetComponent<FootSteps>().woodWalk = false;
+            footstepsScriptHolder.GetComponent<FootSteps>().concreteWalk = false;
+            footstepsScriptHolder.GetComponent<FootSteps>().wetWalk = true;
+            footstepsScriptHolder.GetComponent<FootSteps>().grassWalk = false;  
         }
     }
     public virtual void  Main (){}

@@ -12,7 +12,7 @@ public class checkpoint1 : MonoBehaviour {
     /// </summary>
     public virtual void  OnTriggerEnter ( Collider other  ){
         if(other.transform.tag == "Player")
-        (((checkPointSystem)(holder.GetComponent(typeof(checkPointSystem))))).checkPoint1 = true;
+        holder.GetComponent<checkPointSystem>().checkPoint1 = true;
     }
     public virtual void  Main (){}
 }

@@ -12,7 +12,7 @@ public class checkpoint2 : MonoBehaviour {
     /// </summary>
     public virtual void  OnTriggerEnter ( Collider other  ){
         if(other.transform.tag == "Player")
-        (((checkPointSystem)(holder.GetComponent(typeof(checkPointSystem))))).checkPoint2 = true;
+        holder.GetComponent<checkPointSystem>().checkPoint2 = true;
     }
     public virtual void  Main (){}
 }

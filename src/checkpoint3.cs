@@ -13,7 +13,7 @@ public class checkpoint3 : MonoBehaviour {
     /// </summary>
     public virtual void  OnTriggerEnter ( Collider other  ){
         if(other.transform.tag == "Player")
-        (((checkPointSystem)(holder.GetComponent(typeof(checkPointSystem))))).checkPoint3 = true;
+        holder.GetComponent<checkPointSystem>().checkPoint3 = true;
     }
     public virtual void  Main (){}
 }

@@ -13,7 +13,7 @@ public class checkpoint4 : MonoBehaviour {
     /// </summary>
     public virtual void  OnTriggerEnter ( Collider other  ){
         if(other.transform.tag == "Player")
-        (((checkPointSystem)(holder.GetComponent(typeof(checkPointSystem))))).checkPoint4 = true;
+        holder.GetComponent<checkPointSystem>().checkPoint4 = true;
     }
     public virtual void  Main (){}
 }

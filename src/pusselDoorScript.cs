@@ -126,8 +126,8 @@ public class pusselDoorScript : MonoBehaviour {
     /// animation.
     /// </summary>
     public virtual void  pusselDoorOpen (){
-        (((SoundEffectsScript)(soundEffectsHolder.GetComponent(typeof(SoundEffectsScript))))).rustyPlate();
-        (((openPadLock)(padLockDoor.GetComponent(typeof(openPadLock))))).havepadLockKey = true;
+        soundEffectsHolder.GetComponent<SoundEffectsScript>().rustyPlate();
+        padLockDoor.GetComponent<openPadLock>().havepadLockKey = true;
         padLockKey.SetActive( true );
         steelDoor.animation.Play("PusselDoorAnim");
         Debug.Log("KODEN ÄR RÄTT!!");

@@ -19,14 +19,14 @@ public class stopCamera : UnityEngine.MonoBehaviour
 		// Camera following pauses while the player is inside this trigger and resumes when the
 		// player leaves.
 		if ((other.transform.tag == "Player")) {
-			((SmoothFollow2D)cameraStop.GetComponent(typeof(SmoothFollow2D))).enabled = false;
+			cameraStop.GetComponent<SmoothFollow2D>().enabled = false;
 		}
 	}
 
 	public virtual void OnTriggerExit (Collider other)
 	{
 		if ((other.transform.tag == "Player")) {
-			((SmoothFollow2D)cameraStop.GetComponent(typeof(SmoothFollow2D))).enabled = true;
+			cameraStop.GetComponent<SmoothFollow2D>().enabled = true;
 		}
 	}
 

@@ -118,7 +118,6 @@ namespace UnityEngine
 		public string tag { get { return gameObject.tag; } }
 
 		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
-		public Component GetComponent (Type type) { return gameObject.GetComponent (type); }
 		public T[] GetComponents<T> () where T : Component { return gameObject.GetComponents<T> (); }
 
 		public Animation animation { get { return GetComponent<Animation> (); } }
