@@ -25,8 +25,7 @@ public class AxeTrap : UnityEngine.MonoBehaviour {
 	/// does not start again on later frames.
 	/// </summary>
 	public virtual void Update() {
-		bool @is = true;
-		if (playerHurt == @is) {
+		if (playerHurt) {
 			StartCoroutine(recover());
 			playerHurt = false;
 		}

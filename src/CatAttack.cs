@@ -19,8 +19,7 @@ public class CatAttack : UnityEngine.MonoBehaviour {
 	public float damage;
 	
 	public virtual void Update() {
-		bool @is = true;
-		if (playerHurt == @is) {
+		if (playerHurt) {
 			StartCoroutine(recover());
 			playerHurt = false;
 		}

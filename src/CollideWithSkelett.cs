@@ -24,8 +24,7 @@ public class CollideWithSkelett : UnityEngine.MonoBehaviour {
 	public float momDamage;
 	
 	public virtual void Update() {
-		bool @is = true;
-		if (playerHurt == @is) {
+		if (playerHurt) {
 			StartCoroutine(recover());
 			playerHurt = false;
 		}

@@ -58,14 +58,11 @@ public class EndBlowUp : UnityEngine.MonoBehaviour {
 	/// deltaTime so the speed does not depend on frame rate.
 	/// </summary>
 	public virtual void Update() {
-		bool @is = true;
-		if (cameraZoomOn == @is) {
+		if (cameraZoomOn) {
 			endCameraAnim.GetComponent<UnityEngine.Camera>().orthographicSize = endCameraAnim.GetComponent<UnityEngine.Camera>().orthographicSize - timerSize * UnityEngine.Time.deltaTime;
-			UnityEngine.Vector3 tmp0 = endCameraAnim.transform.position;
-			float tmp1 = (endCameraAnim.transform.position.y - timerPos * UnityEngine.Time.deltaTime);
-			tmp0.y = tmp1;
-			UnityEngine.Vector3 tmp2 = tmp0;
-			endCameraAnim.transform.position = tmp2;
+			UnityEngine.Vector3 cameraPosition = endCameraAnim.transform.position;
+			cameraPosition.y = endCameraAnim.transform.position.y - timerPos * UnityEngine.Time.deltaTime;
+			endCameraAnim.transform.position = cameraPosition;
 		}
 		// Zoom stops once size reaches 1 or less; the check runs every frame, so the last step may
 		// go slightly below 1.

@@ -28,11 +28,10 @@ public class FadeOutIn : UnityEngine.MonoBehaviour {
 	public virtual System.Collections.IEnumerator Fade(float startLevel, float endLevel, float duration) {
 		float t = 0;
 		while (t < 1) {
-			float tmp0 = UnityEngine.Mathf.Lerp(startLevel, endLevel, t);
-			UnityEngine.Color tmp1 = myGUItexture.color;
-			tmp1.a = tmp0;
-			UnityEngine.Color tmp2 = tmp1;
-			myGUItexture.color = tmp2;
+			float a = UnityEngine.Mathf.Lerp(startLevel, endLevel, t);
+			UnityEngine.Color tempColor = myGUItexture.color;
+			tempColor.a = a;
+			myGUItexture.color = tempColor;
 			yield return null;
 			t += UnityEngine.Time.deltaTime * speed;
 		}

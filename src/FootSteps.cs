@@ -34,11 +34,10 @@ public class FootSteps : MonoBehaviour
     /// </summary>
     public virtual void walk()
     {
-        var standing = true;
         isWalking = true;
         // Priority is wood, then concrete, then grass, then wet. If several surface flags are
         // true, the earlier one wins.
-        if (woodWalk == standing)
+        if (woodWalk)
         {
             if (walkingWood != true)
             {
@@ -54,7 +53,7 @@ public class FootSteps : MonoBehaviour
         }
         else
         {
-            if (concreteWalk == standing)
+            if (concreteWalk)
             {
                 if (walkingConcrete != true)
                 {
@@ -68,7 +67,7 @@ public class FootSteps : MonoBehaviour
             }
             else
             {
-                if (grassWalk == standing)
+                if (grassWalk)
                 {
                     if (walkingGrass != true)
                     {
@@ -83,7 +82,7 @@ public class FootSteps : MonoBehaviour
                 else
                 {
                     // If no surface flag is set, nothing changes and the old clip keeps playing.
-                    if (wetWalk == standing && walkingWet != true)
+                    if (wetWalk && walkingWet != true)
                     {
                         audio.clip = footstepWet;
                         audio.Play();

@@ -17,8 +17,7 @@ public class FootstepsEnd : MonoBehaviour
 
     public virtual void Update()
     {
-        var standing = true;
-        if (fade == standing)
+        if (fade)
             audio.volume = audio.volume - fadeSpeed * Time.deltaTime;
         // Fading stops once the volume reaches zero. AudioSource clamps volume at 0.
         if (!(audio.volume > 0))

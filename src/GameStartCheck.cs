@@ -12,14 +12,13 @@ public class GameStartCheck : UnityEngine.MonoBehaviour {
 	/// 150/35. If no difficulty flag is set, the inspector values stay.
 	/// </summary>
 	public virtual void Start() {
-		bool @is = true;
-		if (BetweenSceneScript.difficultyEasy == @is) {
+		if (BetweenSceneScript.difficultyEasy) {
 			player.GetComponent<PlayerHealthOwn>().healthDecrease = 40;
 			player.GetComponent<CollideWithSkelett>().momDamage = 15;
-		} else if (BetweenSceneScript.difficultyMedium == @is) {
+		} else if (BetweenSceneScript.difficultyMedium) {
 			player.GetComponent<PlayerHealthOwn>().healthDecrease = 100;
 			player.GetComponent<CollideWithSkelett>().momDamage = 20;
-		} else if (BetweenSceneScript.difficultyHard == @is) {
+		} else if (BetweenSceneScript.difficultyHard) {
 			player.GetComponent<PlayerHealthOwn>().healthDecrease = 150;
 			player.GetComponent<CollideWithSkelett>().momDamage = 35;
 		}

@@ -27,13 +27,12 @@ public class HissNer : MonoBehaviour {
 	}
 
 	public void Update () {
-	bool isTrue = true;
 		foreach (Touch touch in Input.touches) {
 	        if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position)) {
 	        	Debug.Log("Tryckt på knapp!");
 	        	// Each tap checks power again, so the lift starts working as soon as power comes
 	        	// on.
-	        	if(hissHasPower.GetComponent<GameControls>().hissHasPower == isTrue){
+	        	if(hissHasPower.GetComponent<GameControls>().hissHasPower){
 	        		if(doorOpen == false){
 	        			doorOpen = true;
 	            			soundEffectsHolder.GetComponent<SoundEffectsScript>().hissNer();       			

@@ -16,13 +16,12 @@ public class IsLighterReady : MonoBehaviour {
 	}
 
 	public void Update () {
-		bool isTrue = true;
 		
 
 		// Standing in the zone without the lighter leaves the texture unchanged; leaving the zone
 		// always turns it off.
-		if(standInPosition == isTrue){
-			if(haveLighter == isTrue){
+		if(standInPosition){
+			if(haveLighter){
 				Lighter.texture = LighterOn;
 			}
 		} else {

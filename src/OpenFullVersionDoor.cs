@@ -22,11 +22,10 @@ public class OpenFullVersionDoor : MonoBehaviour {
 	}
 
 	public virtual void  Update (){
-		bool yes = true;
 		foreach (Touch touch in Input.touches) {
 			if(touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position)){
 
-				if( fullUnlocked == yes ){
+				if( fullUnlocked ){
 					// Repeat taps during the half-second wait skip the sound but still start
 					// another move and fade.
 					if(doorOpen==false){

@@ -13,11 +13,10 @@ public class OpenJailDoorTrigger : MonoBehaviour {
 	public virtual void  Start (){}
 
 	public virtual void  Update (){
-		bool yes = true;
 		// Standing in place without the key leaves the texture unchanged; only leaving resets it
 		// to off.
-		if(standInPosition == yes){
-			if(haveJailKey== yes){
+		if(standInPosition){
+			if(haveJailKey){
 				JailKey.texture=JailKeyOn;
 			}
 		}else{

@@ -24,17 +24,13 @@ public class OpenJamedDoor : MonoBehaviour
 	public void Update ()
 	{
 
-		// standingPosition is always true, so the comparison below just tests PickUpObjects'
-		// doorNotJamed, set when the rod is pulled.
-		var standingPosition = true;
-
 		// Only a touch that ends on this button's GUI texture counts, so one tap triggers once.
 		foreach (Touch touch in Input.touches)
 			if(touch.phase == TouchPhase.Ended)
 				if(guiTexture.HitTest(touch.position))
 				{
 					Debug.Log("Tryckt på knapp!");
-					if(doorNotBlocked.GetComponent<PickUpObjects>().doorNotJamed == standingPosition)
+					if(doorNotBlocked.GetComponent<PickUpObjects>().doorNotJamed)
 					{
 						StartCoroutine(OpenDoor());
 						StartCoroutine(blackFade.GetComponent<FadeOutIn>().Fading());

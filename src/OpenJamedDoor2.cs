@@ -27,14 +27,13 @@ public class OpenJamedDoor2 : MonoBehaviour
 	{
 
 		// Always true, so the test below reads doorNotJamed from PickUpObjects directly.
-		var standingPosition = true;
 
 		foreach (Touch touch in Input.touches)
 			if(touch.phase == TouchPhase.Ended)
 				if(guiTexture.HitTest(touch.position))
 				{
 					Debug.Log("Tryckt på knapp!");
-					if(doorNotBlocked.GetComponent<PickUpObjects>().doorNotJamed == standingPosition)
+					if(doorNotBlocked.GetComponent<PickUpObjects>().doorNotJamed)
 					{
 						// doorOpen keeps repeated taps from replaying the door sound while a move
 						// is pending.

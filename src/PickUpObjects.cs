@@ -98,7 +98,6 @@ public class PickUpObjects : MonoBehaviour {
 	
 	public virtual void  Update() {
 		//saker som ska hända fortlöpande
-		bool boolok=true;
 		
 		//kolla touch
 		RaycastHit hit = new RaycastHit();     //kolla vad spelaren ska (oavsett hur finger gör)
@@ -484,13 +483,12 @@ public class PickUpObjects : MonoBehaviour {
 			{
 				(soundEffectsHolder.GetComponent("SoundEffectsScript") as SoundEffectsScript).tryckPrick();
 				// Each puzzle button flips its own flag on pusselDoorScript: false becomes true
-				// and true becomes false. The sound plays on every press. boolok is always true
-				// here, so the else branch is the plain "was true" case.
+				// and true becomes false. The sound plays on every press.
 				if((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp1OK==false)
 				{
 				(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp1OK = true; 
 				}
-				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp1OK == boolok)
+				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp1OK)
 				{
 					(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp1OK = false;
 				}
@@ -504,7 +502,7 @@ public class PickUpObjects : MonoBehaviour {
 				{
 				(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp2OK = true; 
 				}
-				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp2OK == boolok)
+				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp2OK)
 				{
 					(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp2OK = false;
 				}
@@ -517,7 +515,7 @@ public class PickUpObjects : MonoBehaviour {
 				{
 				(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp3OK = true; 
 				}
-				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp3OK == boolok)
+				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp3OK)
 				{
 					(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp3OK = false;
 				}
@@ -530,7 +528,7 @@ public class PickUpObjects : MonoBehaviour {
 				{
 				(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp4OK = true; 
 				}
-				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp4OK == boolok)
+				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp4OK)
 				{
 					(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp4OK = false;
 				}
@@ -543,7 +541,7 @@ public class PickUpObjects : MonoBehaviour {
 				{
 				(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp5OK = true; 
 				}
-				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp5OK == boolok)
+				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp5OK)
 				{
 					(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp5OK = false;
 				}
@@ -556,7 +554,7 @@ public class PickUpObjects : MonoBehaviour {
 				{
 				(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp6OK = true; 
 				}
-				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp6OK == boolok)
+				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp6OK)
 				{
 					(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp6OK = false;
 				}
@@ -569,7 +567,7 @@ public class PickUpObjects : MonoBehaviour {
 				{
 				(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp7OK = true; 
 				}
-				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp7OK == boolok)
+				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp7OK)
 				{
 					(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp7OK = false;
 				}
@@ -582,7 +580,7 @@ public class PickUpObjects : MonoBehaviour {
 				{
 				(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp8OK = true; 
 				}
-				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp8OK == boolok)
+				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp8OK)
 				{
 					(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp8OK = false;
 				}
@@ -595,7 +593,7 @@ public class PickUpObjects : MonoBehaviour {
 				{
 				(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp9OK = true; 
 				}
-				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp9OK == boolok)
+				else if ((pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp9OK)
 				{
 					(pusselDoorHolder.GetComponent("pusselDoorScript") as pusselDoorScript).knapp9OK = false;
 				}
@@ -645,7 +643,7 @@ public class PickUpObjects : MonoBehaviour {
 			
 			//pipe2
 			if
-			((hit.collider.gameObject.tag=="pipe2")&&(standInPosGas2==boolok))
+			((hit.collider.gameObject.tag=="pipe2")&&(standInPosGas2))
 			{
 				// This swaps gas2 for gas1 and removes the second gas trigger and wall for good.
 				// Destroy on these fields makes the swap one-way.
@@ -750,7 +748,7 @@ public class PickUpObjects : MonoBehaviour {
 	
 	// This is checked every frame, not just on a tap. The crawl-hole trigger turns on once both
 	// boxes have been moved, in either order.
-	if((box1Gone==boolok)&&(box2Gone==boolok))
+	if((box1Gone)&&(box2Gone))
 	{
 	
 	krypHoleTrigger.SetActive(true);
@@ -831,8 +829,7 @@ public class PickUpObjects : MonoBehaviour {
 	/// the end.
 	/// </summary>
 	public virtual IEnumerator  motorRun() {
-		bool boolok=true;
-		if(vajjerOK==boolok)
+		if(vajjerOK)
 		{
 			// motorLjudSpelas stops the sound from stacking if a run starts while the previous
 			// one's flag is still set. It is cleared again after the 3 s wait.

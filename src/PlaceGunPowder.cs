@@ -17,12 +17,11 @@ public class PlaceGunPowder : MonoBehaviour
 
 	public void Update () {
 		// Always true, so these checks test the flags directly.
-		var standingPosition = true;
-		if (standInPosition == standingPosition)
+		if (standInPosition)
 		{
 			// Shows the on texture only while standing here with the powder; if the powder is
 			// missing, the texture keeps its last value.
-			if (havegunPowder == standingPosition) gunPowder.texture = gunPowderOn;
+			if (havegunPowder) gunPowder.texture = gunPowderOn;
 		}else{
 			gunPowder.texture = gunPowderOff;
 		}

@@ -61,18 +61,16 @@ public class PlayerHealthOwn : MonoBehaviour
         if (bloodScreenObj) bloodScreen = bloodScreenObj.GetComponent<GUITexture> ();
 
         // The overlay starts fully transparent whatever alpha the texture was saved with.
-        float a = 0;
         Color tempColor = bloodScreen.color;
-        tempColor.a = a;
+        tempColor.a = 0;
         bloodScreen.color = tempColor;
     }
 
     public void Update ()
     {
-        bool yes = true;
 
         // fadeMusic is never cleared here. Once set, fadeDown is called again every frame.
-        if (fadeMusic == yes)
+        if (fadeMusic)
             screenSoundHolder.GetComponent<PlayMusic> ().fadeDown ();
 
         // These checks use a fixed 100, not startingHealth. If the inspector sets health to
@@ -108,7 +106,7 @@ public class PlayerHealthOwn : MonoBehaviour
 
             // The attack button is hidden only while a weapon is carried. The respawn shows it
             // again under the same condition.
-            if (carryingVapen == yes)
+            if (carryingVapen)
                 attackButton.SetActive (false);
 
             doorafterDead.SetActive (false);
@@ -118,7 +116,7 @@ public class PlayerHealthOwn : MonoBehaviour
         }
         // Regeneration needs increaseON and a clear decreaseON. Once DecreaseHealth has run,
         // decreaseON stays set until health is back at 100, so regeneration stays off until then.
-        if (!decreaseON && increaseON == yes && health < 100)
+        if (!decreaseON && increaseON && health < 100)
             IncreaseHealth ();
 
         if (health >= 100) {
@@ -138,8 +136,7 @@ public class PlayerHealthOwn : MonoBehaviour
         // 0.25 = 0.75. Health below zero pushes alpha above 1.
         float newAlfa = 1 - (health / startingHealth);
         Color tempColor = bloodScreen.color;
-        float a = newAlfa;
-        tempColor.a = a;
+        tempColor.a = newAlfa;
         bloodScreen.color = tempColor;
         healthUnder = true;
     }
@@ -159,8 +156,7 @@ public class PlayerHealthOwn : MonoBehaviour
         screenSoundHolder.GetComponent<PlayMusic> ().fadeUp ();
         float newAlfa = 1 - (health / startingHealth);
         Color tempColor = bloodScreen.color;
-        float a = newAlfa;
-        tempColor.a = a;
+        tempColor.a = newAlfa;
         bloodScreen.color = tempColor;
         healthUnder = true;
     }
@@ -173,8 +169,7 @@ public class PlayerHealthOwn : MonoBehaviour
         health += healthIncrease * Time.deltaTime / 3;
         float newAlfa = 1 - (health / startingHealth);
         Color tempColor = bloodScreen.color;
-        float a = newAlfa;
-        tempColor.a = a;
+        tempColor.a = newAlfa;
         bloodScreen.color = tempColor;
         fadeMusic = true;
         // Clamps health to startingHealth. It also resets the attack and seen-sound flags so the
@@ -188,7 +183,6 @@ public class PlayerHealthOwn : MonoBehaviour
 
     public IEnumerator checkIfContinue ()
     {
-        bool yes = true;
         yield return new WaitForSeconds (3);
 
         // heartCounter is raised on every death in Update. Below 3, the player respawns. At 3 or
@@ -215,9 +209,8 @@ public class PlayerHealthOwn : MonoBehaviour
             // A normal respawn restores full health and clears the blood overlay straight away,
             // while the screen is still black.
             health = 100;
-            float a = 0;
             Color tempColor = bloodScreen.color;
-            tempColor.a = a;
+            tempColor.a = 0;
             bloodScreen.color = tempColor;
             slendrina.GetComponent<SlendrinaScript> ().TeleportAway ();
             heartHolder.GetComponent<playerLifeSystem> ().takeHeart ();
@@ -226,7 +219,7 @@ public class PlayerHealthOwn : MonoBehaviour
             cameraFollow.transform.localPosition = new Vector3 (1.850379f, -0.1001143f, 0);
             // Checkpoints are tested from the latest to the earliest, so the furthest one reached
             // decides the respawn point. If none is set, the player is not moved.
-            if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint4 == yes) {
+            if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint4) {
                 playerPosition.transform.position = new Vector3 (-27.66852f, -1.338002f, 19.79f);
                 player.transform.localPosition = new Vector3 (0, 1, 0);
                 playerAnimHolder.transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -234,14 +227,14 @@ public class PlayerHealthOwn : MonoBehaviour
                 flashlight.transform.localPosition = new Vector3 (-2.19017f, -2.391136f, 0.3876945f);
                 // The camera's x position is taken from target's y position.
                 Camera.main.transform.localPosition = new Vector3 (target.position.y, 1.373329f, -1.404306f);
-            } else if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint3 == yes) {
+            } else if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint3) {
                 playerPosition.transform.position = new Vector3 (9.373969f, -1.338002f, 49.53052f);
                 player.transform.localPosition = new Vector3 (0, 1, 0);
                 playerAnimHolder.transform.localRotation = Quaternion.Euler (0, 0, 0);
                 flashlight.transform.localRotation = Quaternion.Euler (0, 180, 82.4764f);
                 flashlight.transform.localPosition = new Vector3 (-2.19017f, -2.391136f, 0.3876945f);
                 Camera.main.transform.localPosition = new Vector3 (target.position.y, 1.373329f, -1.404306f);
-            } else if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint2 == yes) {
+            } else if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint2) {
                 playerPosition.transform.position = new Vector3 (1.873922f, -1.338002f, 31.00503f);
                 player.transform.localPosition = new Vector3 (0, 1, 0);
                 playerAnimHolder.transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -250,7 +243,7 @@ public class PlayerHealthOwn : MonoBehaviour
                 Camera.main.transform.localPosition = new Vector3 (target.position.y, 1.373329f, -1.404306f);
                 // Only the checkpoint2 respawn lowers the rain volume.
                 rainSoundHolder.audio.volume = 0.1f;
-            } else if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint1 == yes) {
+            } else if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint1) {
                 playerPosition.transform.position = new Vector3 (21.21771f, -1.338002f, -0.06287026f);
                 player.transform.localPosition = new Vector3 (0, 1, 0);
                 playerAnimHolder.transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -272,7 +265,7 @@ public class PlayerHealthOwn : MonoBehaviour
             // The fade back in runs only after the player, camera, enemies and flags are reset, so
             // the jump to the checkpoint stays hidden.
             yield return StartCoroutine (Fade (1, 0, 2));
-            if (carryingVapen == yes) {
+            if (carryingVapen) {
                 attackButton.SetActive (true);
                 attackButton.GetComponent<PlayerAttack> ().vapenSwingat = false;
             }
@@ -311,30 +304,28 @@ public class PlayerHealthOwn : MonoBehaviour
     /// </summary>
     public IEnumerator TheLastChance ()
     {
-        bool yes = true;
         health = 100;
-        float a = 0;
         Color tempColor = bloodScreen.color;
-        tempColor.a = a;
+        tempColor.a = 0;
         bloodScreen.color = tempColor;
         playerAnimHolder.animation.Stop ("playerDead");
         playerAnimHolder.animation.CrossFade ("Idle");
         cameraFollow.transform.localPosition = new Vector3 (1.850379f, -0.1001143f, 0);
-        if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint4 == yes) {
+        if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint4) {
             playerPosition.transform.position = new Vector3 (-27.66852f, -1.338002f, 19.79f);
             player.transform.localPosition = new Vector3 (0, 1, 0);
             playerAnimHolder.transform.localRotation = Quaternion.Euler (0, 0, 0);
             flashlight.transform.localRotation = Quaternion.Euler (0, 180, 82.4764f);
             flashlight.transform.localPosition = new Vector3 (-2.19017f, -2.391136f, 0.3876945f);
             Camera.main.transform.localPosition = new Vector3 (target.position.y, 1.373329f, -1.404306f);
-        } else if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint3 == yes) {
+        } else if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint3) {
             playerPosition.transform.position = new Vector3 (9.373969f, -1.338002f, 49.53052f);
             player.transform.localPosition = new Vector3 (0, 1, 0);
             playerAnimHolder.transform.localRotation = Quaternion.Euler (0, 0, 0);
             flashlight.transform.localRotation = Quaternion.Euler (0, 180, 82.4764f);
             flashlight.transform.localPosition = new Vector3 (-2.19017f, -2.391136f, 0.3876945f);
             Camera.main.transform.localPosition = new Vector3 (target.position.y, 1.373329f, -1.404306f);
-        } else if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint2 == yes) {
+        } else if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint2) {
             playerPosition.transform.position = new Vector3 (1.873922f, -1.338002f, 31.00503f);
             player.transform.localPosition = new Vector3 (0, 1, 0);
             playerAnimHolder.transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -342,7 +333,7 @@ public class PlayerHealthOwn : MonoBehaviour
             flashlight.transform.localPosition = new Vector3 (-2.19017f, -2.391136f, 0.3876945f);
             Camera.main.transform.localPosition = new Vector3 (target.position.y, 1.373329f, -1.404306f);
             rainSoundHolder.audio.volume = 0.1f;
-        } else if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint1 == yes) {
+        } else if (checkpointHolder.GetComponent<checkPointSystem> ().checkPoint1) {
             playerPosition.transform.position = new Vector3 (21.21771f, -1.338002f, -0.06287026f);
             player.transform.localPosition = new Vector3 (0, 1, 0);
             playerAnimHolder.transform.localRotation = Quaternion.Euler (0, 0, 0);
@@ -362,7 +353,7 @@ public class PlayerHealthOwn : MonoBehaviour
         pilRight.SetActive (true);
         ToxicGasHolder.GetComponent<GasDamage> ().playerDead = false;
         yield return StartCoroutine (Fade (1, 0, 2));
-        if (carryingVapen == yes) {
+        if (carryingVapen) {
             attackButton.SetActive (true);
             attackButton.GetComponent<PlayerAttack> ().vapenSwingat = false;
         }

@@ -17,7 +17,6 @@ public class PutVajjerOnMotor : MonoBehaviour {
     /// trigger.
     /// </summary>
     public virtual void  Update (){
-        bool test = true;
 
         Touch touch;
         int i = 0;
@@ -25,7 +24,7 @@ public class PutVajjerOnMotor : MonoBehaviour {
             touch = Input.touches[i];
             if (touch.phase == TouchPhase.Ended)
                 if(guiTexture.HitTest(touch.position))
-                    if(motorTrigger.GetComponent<VajjerOnMotorTrigger>().standInPosition == test){
+                    if(motorTrigger.GetComponent<VajjerOnMotorTrigger>().standInPosition){
                         soundEffectsHolder.GetComponent<SoundEffectsScript>().electricMotorMetalStop();
                         vajjer.SetActive( true );
                         knappHolder.GetComponent<PickUpObjects>().vajjerOK = true;

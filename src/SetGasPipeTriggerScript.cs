@@ -21,9 +21,8 @@ public class SetGasPipeTriggerScript : MonoBehaviour
 	/// </summary>
 	public virtual new void Update ()
 	{
-		bool b = true ;
-		if (standInPosition == b){
-			if(haveGasPipe == b){
+		if (standInPosition){
+			if(haveGasPipe){
 				gasPipeTexture.texture = gasPipeOn ;
 			}
 		}

@@ -96,8 +96,6 @@ public class SidescrollControl : MonoBehaviour
 		
 		public virtual void Update ()
 		{
-		// pa is always true, so the comparisons below just test the flags.
-		bool pa = true;		
 		Vector3 speed = Vector3.zero;
 		
 		// Sighting runs every frame, even while a hit or attack lock blocks touch input.
@@ -178,7 +176,7 @@ public class SidescrollControl : MonoBehaviour
 		
 		// This fires once per hit. The flag is cleared here, and playerHurtStop stays set until
 		// playerHitOk clears it.
-		if (playerHurt == pa)
+		if (playerHurt)
 		{
 			animHolder.animation.CrossFade ("playerGetHit");
 			footStepsHolder.GetComponent<FootSteps>().stopwalk();
@@ -189,7 +187,7 @@ public class SidescrollControl : MonoBehaviour
 		
 		// This fires once per attack. The flag is cleared here, and playerAttackStop stays set
 		// until playerAttackOk clears it.
-		if (playerAttack == pa)
+		if (playerAttack)
 		{
 			animHolder.animation.CrossFade("attack");
 			footStepsHolder.GetComponent<FootSteps>().stopwalk();
@@ -267,7 +265,6 @@ public class SidescrollControl : MonoBehaviour
 	/// </summary>
 	public virtual void seeSlendrina()
 	{
-		bool t = true;		
 		// This is the squared distance, so attackRange is a squared value. A 5-unit range needs
 		// attackRange 25.
 		float distance = (slendrina.position - myTransform.position).sqrMagnitude;
@@ -308,7 +305,7 @@ public class SidescrollControl : MonoBehaviour
 		}
 		
 		//STOP
-		 else if (slendrinaAttacked == t)
+		 else if (slendrinaAttacked)
 		{
 			// After the first attack, every frame without an attack restores health.
 			// slendrinaAttacked is not cleared in this class.

@@ -34,12 +34,11 @@ public class SmashWall : MonoBehaviour
 
     public virtual void Update()
     {
-        var standing = true;
         foreach (Touch touch in Input.touches)
         {
             // A hit only counts on touch release, and only while no smash is running (smashingOk)
             // and pieces remain (noMoreSmash).
-            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && wallTrigger.GetComponent<SmashWallTrigger>().standInPosition == standing && smashingOk == false && noMoreSmash != true)
+            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && wallTrigger.GetComponent<SmashWallTrigger>().standInPosition && smashingOk == false && noMoreSmash != true)
             {
                 StartCoroutine(smashing());
             }

@@ -21,8 +21,7 @@ public class TextDisapear : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Update ()
 	{
-		bool a = true;
-		if (textGone == a) {
+		if (textGone) {
 			Timer -= Time.deltaTime;
 		}
 		if (!(Timer > 0)) {

@@ -19,12 +19,11 @@ public class UseFuseScript : MonoBehaviour
 
     public virtual void Update()
     {
-        var standing = true;
         foreach (Touch touch in Input.touches)
         {
             // This reads electricLocker twice on every touch. If fuseTrigger has been destroyed,
             // GetComponent fails here.
-            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && fuseTrigger.GetComponent<electricLocker>().luckaOpen == standing && fuseTrigger.GetComponent<electricLocker>().standInPosition == standing)
+            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && fuseTrigger.GetComponent<electricLocker>().luckaOpen && fuseTrigger.GetComponent<electricLocker>().standInPosition)
             {
                 fuseUsed();
             }

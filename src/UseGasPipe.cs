@@ -22,10 +22,9 @@ public class UseGasPipe : MonoBehaviour
 
     public virtual void Update()
     {
-        var standing = true;
         foreach (Touch touch in Input.touches)
         {
-            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && gasPipeTrigger.GetComponent<SetGasPipeTriggerScript>().standInPosition == standing)
+            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && gasPipeTrigger.GetComponent<SetGasPipeTriggerScript>().standInPosition)
             {
                 gasPipeUsed();
             }

@@ -19,10 +19,9 @@ public class UseGunPowder : MonoBehaviour
 
     public virtual void Update()
     {
-        var standing = true;
         foreach (Touch touch in Input.touches)
         {
-            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && gunPowderTrigger.GetComponent<PlaceGunPowder>().standInPosition == standing)
+            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && gunPowderTrigger.GetComponent<PlaceGunPowder>().standInPosition)
             {
                 gunPowderUsed();
             }

@@ -26,12 +26,11 @@ public class UseJailKey : MonoBehaviour
 
     public virtual void Update()
     {
-        var standing = true;
         foreach (Touch touch in Input.touches)
         {
             // There is no used-once guard here. Every released touch starts a new coroutine and
             // fade until the objects are destroyed 0.5 seconds later.
-            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && JailKeyTrigger.GetComponent<OpenJailDoorTrigger>().standInPosition == standing)
+            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && JailKeyTrigger.GetComponent<OpenJailDoorTrigger>().standInPosition)
             {
                 StartCoroutine(jailKeyUsed());
                 StartCoroutine(blackFade.GetComponent<FadeOutIn>().Fading());

@@ -24,10 +24,9 @@ public class UseLighter : MonoBehaviour
 
     public virtual void Update()
     {
-        var standing = true;
         foreach (Touch touch in Input.touches)
         {
-            if (touch.phase == TouchPhase.Ended && lighterTexture.enabled && guiTexture.HitTest(touch.position) && lighterTrigger.GetComponent<IsLighterReady>().standInPosition == standing)
+            if (touch.phase == TouchPhase.Ended && lighterTexture.enabled && guiTexture.HitTest(touch.position) && lighterTrigger.GetComponent<IsLighterReady>().standInPosition)
             {
                 lighterTexture.enabled = false;
                 StartCoroutine(lighterUsed());

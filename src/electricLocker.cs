@@ -24,12 +24,11 @@ public class electricLocker : MonoBehaviour
 
     public virtual void Update()
     {
-        var standing = true;
         // Once standing here, the icon is never turned off. If the conditions stop holding while
         // the player stays inside, the icon keeps its last texture.
-        if (standInPosition == standing)
+        if (standInPosition)
         {
-            if (luckaOpen == standing && haveFuse == standing)
+            if (luckaOpen && haveFuse)
                 fuse.texture = fuseOn;
         }
         else
@@ -38,12 +37,11 @@ public class electricLocker : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider other)
     {
-        var standing = true;
         if (other.transform.tag == "Player")
         {
             standInPosition = true;
             // The hint text appears only when the hatch is open but the fuse is missing.
-            if (luckaOpen == standing && haveFuse != standing)
+            if (luckaOpen && !haveFuse)
                 textHolderNeedFuse.SetActive(true);
         }
     }

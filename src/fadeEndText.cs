@@ -29,14 +29,10 @@ public virtual IEnumerator Fade (float startLevel, float endLevel, float duratio
 	{
 		float t = 0;
 		while (t < 1) {
-			float newAlpha;
-			newAlpha = Mathf.Lerp (startLevel, endLevel, t);
-			Color c;
-			c = text.color;
-			float a;
-			c.a = a = newAlpha;
-			Color @as;
-			text.color = @as = c;
+			float newAlpha = Mathf.Lerp (startLevel, endLevel, t);
+			Color c = text.color;
+			c.a = newAlpha;
+			text.color = c;
 			yield return null;
 			// Progress grows by deltaTime times fadeBlackspeed, so a value of 1 fades in about 1 s
 			// and 0.5 in about 2 s.

@@ -20,12 +20,11 @@ public class flySlendrina : MonoBehaviour
 	/// </summary>
 	public virtual new void Update ()
 	{
-		bool b = true ;
-		if(playerHurt == b){
+		if(playerHurt){
 			StartCoroutine(recover());
 			playerHurt = false ;
 		}
-		if(healthBack == b){
+		if(healthBack){
 		}
 	}
 	

@@ -21,12 +21,11 @@ public class openPadLock : MonoBehaviour
 
     public virtual void Update()
     {
-        var standing = true;
         // Leaving always resets the icon to off. Standing here without the key keeps whatever it
         // showed before.
-        if (standInPosition == standing)
+        if (standInPosition)
         {
-            if (havepadLockKey == standing)
+            if (havepadLockKey)
                 padLockKey.texture = padLockKeyOn;
         }
         else

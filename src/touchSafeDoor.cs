@@ -18,7 +18,6 @@ public class touchSafeDoor : MonoBehaviour
 	/// </summary>
 	public virtual new void Update ()
 	{
-		bool working = true ;
 		RaycastHit hit = new RaycastHit();
 		for(int i = 0; i < Input.touchCount; i++){
 			if(Input.GetTouch(i).phase == TouchPhase.Began ) {
@@ -26,7 +25,7 @@ public class touchSafeDoor : MonoBehaviour
 				// Hits farther than 20 units away are ignored, and only the first collider along
 				// the ray counts.
 				if(Physics.Raycast(ray, out hit, 20) && hit.collider.gameObject.tag == "safeDoor" ){
-					if(foundCode == working){
+					if(foundCode){
 						safeBoard.SetActive(true) ;
 						// Movement is disabled while the keypad is open; SafeBoard turns it back
 						// on only when the code is correct.

@@ -21,12 +21,11 @@ public class usePadLockKey : MonoBehaviour
 
     public virtual void Update()
     {
-        var standing = true;
         foreach (Touch touch in Input.touches)
         {
             // This reads openPadLock from the trigger destroyed below. Taps after that fail in
             // GetComponent.
-            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && padLockTrigger.GetComponent<openPadLock>().standInPosition == standing)
+            if (touch.phase == TouchPhase.Ended && guiTexture.HitTest(touch.position) && padLockTrigger.GetComponent<openPadLock>().standInPosition)
             {
                 padLockUsed();
             }
