@@ -47,7 +47,7 @@ namespace UnityEngine
 		public Vector4 (float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
 		public static float Dot (Vector4 a, Vector4 b) { return a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w; }
 		public static Vector4 operator * (Vector4 a, float d) { return new Vector4 (a.x * d, a.y * d, a.z * d, a.w * d); }
-		public static explicit operator Vector4 (Vector3 v) { return new Vector4 (v.x, v.y, v.z, 0); }
+		public static implicit operator Vector4 (Vector3 v) { return new Vector4 (v.x, v.y, v.z, 0); }
 	}
 
 	public struct Quaternion
