@@ -51,11 +51,11 @@ public class SafeBoard : MonoBehaviour
 	public GameObject code3Paper ;
 	public GameObject code4Paper ;
 	
-	public virtual new void Start ()
+	public virtual void Start ()
 	{
 	}
 	
-	public virtual new void Update ()
+	public virtual void Update ()
 	{
 		// Only touches ending this frame count, so a held finger presses a button once, on
 		// release.
@@ -362,7 +362,7 @@ public class SafeBoard : MonoBehaviour
 	/// Shows the error text, starts its timer, then resets the entry the same way as the red
 	/// button.
 	/// </summary>
-	public virtual new void fault ()
+	public virtual void fault ()
 	{
 		Debug.Log("Number is wrong!!");
 		textErrorHolder.SetActive(true) ;
@@ -379,7 +379,7 @@ public class SafeBoard : MonoBehaviour
 		number4.text = number.ToString() ;
 	}
 	
-	public virtual new void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -11,7 +11,7 @@ public class SetGasPipeTriggerScript : MonoBehaviour
 	public Texture2D gasPipeOn ;
 	public GUITexture gasPipeTexture ;
 	
-	public virtual new void Start ()
+	public virtual void Start ()
 	{
 	}
 	
@@ -19,7 +19,7 @@ public class SetGasPipeTriggerScript : MonoBehaviour
 	/// The on texture is set only when the player stands in the zone holding the pipe. Standing
 	/// there without the pipe leaves the texture unchanged rather than switching it off.
 	/// </summary>
-	public virtual new void Update ()
+	public virtual void Update ()
 	{
 		if (standInPosition){
 			if(haveGasPipe){
@@ -31,7 +31,7 @@ public class SetGasPipeTriggerScript : MonoBehaviour
 		}
 	}
 	
-	public virtual new void OnTriggerEnter (Collider other)
+	public virtual void OnTriggerEnter (Collider other)
 	{
 		if (other.transform.tag == "Player"){
 			standInPosition = true ;
@@ -43,7 +43,7 @@ public class SetGasPipeTriggerScript : MonoBehaviour
 		}
 	}
 	
-	public virtual new void OnTriggerExit (Collider other)
+	public virtual void OnTriggerExit (Collider other)
 	{
 		if (other.transform.tag == "Player"){
 			standInPosition = false ;
@@ -51,7 +51,7 @@ public class SetGasPipeTriggerScript : MonoBehaviour
 		}
 	}
 	
-	public virtual new void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -15,14 +15,14 @@ public class SlendrinaScript : MonoBehaviour
 	public float Timer;
 	public float TeleportTid;
 	
-	public virtual new void Start ()
+	public virtual void Start ()
 	{
 		// First teleport comes after 40 seconds, then every teleportRepeating seconds, independent
 		// of the floor timer below.
 		InvokeRepeating ("TeleportEnemy", 40, teleportRepeating);
     }
 	
-	public virtual new void Update ()
+	public virtual void Update ()
 	{
 		// Checked every frame, so an attack ends as soon as the enemy is out of view.
 		if(isVisible == false && attackingPlayer == true){
@@ -61,7 +61,7 @@ public class SlendrinaScript : MonoBehaviour
 	/// Always restarts the countdown, even when the move is refused because the enemy is visible or
 	/// teleporting is blocked, so a refused attempt waits a full TeleportTid again.
 	/// </summary>
-	public virtual new void TeleportEnemy ()
+	public virtual void TeleportEnemy ()
 	{
 		Timer = TeleportTid;
 
@@ -74,14 +74,14 @@ public class SlendrinaScript : MonoBehaviour
 	/// <summary>
 	/// Unlike TeleportEnemy this moves unconditionally and ends the attack.
 	/// </summary>
-	public virtual new void TeleportAway ()
+	public virtual void TeleportAway ()
 	{
 		Timer = TeleportTid;
 		transform.position = teleportAwayPosition.position ;
 		attackingPlayer = false ;
 	}
 	
-	public virtual new void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -7,11 +7,11 @@ public class SlendrinaWindow : MonoBehaviour
 	public GameObject slendrinaWindowAnim ;
 	public GameObject soundEffectsHolder ;
 	
-	public virtual new void Start ()
+	public virtual void Start ()
 	{
 	}
 	
-	public virtual new void Update ()
+	public virtual void Update ()
 	{
 	}
 	
@@ -31,7 +31,7 @@ public class SlendrinaWindow : MonoBehaviour
 		}
 	}
 	
-	public virtual new void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -10,7 +10,7 @@ public class flySlendrina : MonoBehaviour
 	public GameObject slendrina ;
 	public float damage ;
 	
-	public virtual new void Start ()
+	public virtual void Start ()
 	{
 	}
 	
@@ -18,7 +18,7 @@ public class flySlendrina : MonoBehaviour
 	/// Each hit starts one recover coroutine; clearing the flag right away stops a new coroutine
 	/// from starting every frame.
 	/// </summary>
-	public virtual new void Update ()
+	public virtual void Update ()
 	{
 		if(playerHurt){
 			StartCoroutine(recover());
@@ -28,7 +28,7 @@ public class flySlendrina : MonoBehaviour
 		}
 	}
 	
-	public virtual new void OnTriggerEnter (Collider other)
+	public virtual void OnTriggerEnter (Collider other)
 	{
 		if(other.transform.tag == "Player"){
 			// Damage is subtracted here and DecreaseHealthGas is also called, so health may be
@@ -49,7 +49,7 @@ public class flySlendrina : MonoBehaviour
 		healthBack = true ;
 	}
 	
-	public virtual new void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -13,11 +13,11 @@ public class slendrinaFlyDestroy : MonoBehaviour
 		Destroy(gameObject);
 	}
 	
-	public virtual new void Update ()
+	public virtual void Update ()
 	{
 	}
 	
-	public virtual new void Main ()
+	public virtual void Main ()
 	{
 	}
 }

@@ -8,7 +8,7 @@ public class touchSafeDoor : MonoBehaviour
 	public bool foundCode ;
 	public GameObject textHolder ;
 	
-	public virtual new void Start ()
+	public virtual void Start ()
 	{
 	}
 	
@@ -16,7 +16,7 @@ public class touchSafeDoor : MonoBehaviour
 	/// Opens the keypad when the safe door is tapped, but only after the code has been found;
 	/// otherwise it shows a hint text.
 	/// </summary>
-	public virtual new void Update ()
+	public virtual void Update ()
 	{
 		RaycastHit hit = new RaycastHit();
 		for(int i = 0; i < Input.touchCount; i++){
@@ -40,7 +40,7 @@ public class touchSafeDoor : MonoBehaviour
 		}
 	}
 	
-	public virtual new void Main ()
+	public virtual void Main ()
 	{
 	}
 }
