@@ -9,8 +9,7 @@ public class changeBackgroundSound : UnityEngine.MonoBehaviour
 
 	public virtual void Start ()
 	{
-		AudioSource aS;
-		aS = GetComponent<AudioSource>();
+		AudioSource aS = GetComponent<AudioSource>();
 		aS.clip = rain;
 		aS.Play ();
 	}

@@ -8,8 +8,6 @@ public class playGasSound : UnityEngine.MonoBehaviour
 
 	public virtual void Start ()
 	{
-		AudioSource aS;
-		aS = GetComponent<AudioSource>();
 	}
 
 	public virtual void gasYes ()
