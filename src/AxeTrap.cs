@@ -1,19 +1,20 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class AxeTrap : UnityEngine.MonoBehaviour {
+public class AxeTrap : MonoBehaviour {
 	
-	public UnityEngine.GameObject healthHolder;
+	public GameObject healthHolder;
 	
-	public UnityEngine.GameObject axeCollider;
+	public GameObject axeCollider;
 	
 	/// <summary>
 	/// Waits one second before disabling the axe collider, so it stays live only for the opening
 	/// swing after the trigger activates the axe.
 	/// </summary>
 	public virtual System.Collections.IEnumerator Start() {
-		yield return new UnityEngine.WaitForSeconds(1);
-		axeCollider.GetComponent<UnityEngine.BoxCollider>().enabled = false;
+		yield return new WaitForSeconds(1);
+		axeCollider.GetComponent<BoxCollider>().enabled = false;
 	}
 	
 	public bool playerHurt;
@@ -34,7 +35,7 @@ public class AxeTrap : UnityEngine.MonoBehaviour {
 	/// Each player contact costs a flat 40 health and disables the axe collider, so the axe can
 	/// hurt only once.
 	/// </summary>
-	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
+	public virtual void OnTriggerEnter( Collider other) {
 		if (other.transform.tag == "Player") {
 			healthHolder.GetComponent<PlayerHealthOwn>().health = healthHolder.GetComponent<PlayerHealthOwn>().health - 40;
 			healthHolder.GetComponent<PlayerHealthOwn>().DecreaseHealthGas();
@@ -42,7 +43,7 @@ public class AxeTrap : UnityEngine.MonoBehaviour {
 			playerHurt = true;
 			// this is for health back
 			healthBack = false;
-			axeCollider.GetComponent<UnityEngine.BoxCollider>().enabled = false;
+			axeCollider.GetComponent<BoxCollider>().enabled = false;
 		}
 	}
 	
@@ -50,9 +51,9 @@ public class AxeTrap : UnityEngine.MonoBehaviour {
 	/// Health-back opens 4 seconds after a hit and closes again 15 seconds later.
 	/// </summary>
 	public virtual System.Collections.IEnumerator recover() {
-		yield return new UnityEngine.WaitForSeconds(4);
+		yield return new WaitForSeconds(4);
 		healthBack = true;
-		yield return new UnityEngine.WaitForSeconds(15);
+		yield return new WaitForSeconds(15);
 		healthBack = false;
 	}
 }

@@ -1,28 +1,27 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class AxeTraptrigger : UnityEngine.MonoBehaviour {
+public class AxeTraptrigger : MonoBehaviour {
 	
-	public UnityEngine.GameObject axe;
+	public GameObject axe;
 	
-	public UnityEngine.GameObject soundEffectsHolder;
+	public GameObject soundEffectsHolder;
 	
 	public virtual void Start() {
-		/*Empty*/
 	}
 	
 	public virtual void Update() {
-		/*Empty*/
 	}
 	/// <summary>
 	/// Plays the trap sound and activates the axe, then destroys this trigger so the trap fires
 	/// only once.
 	/// </summary>
-	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
+	public virtual void OnTriggerEnter( Collider other) {
 		if (other.transform.tag == "Player") {
 			soundEffectsHolder.GetComponent<SoundEffectsScript>().yxaTrap();
 			axe.SetActive(true);
-			UnityEngine.GameObject.Destroy(this.gameObject);
+			Destroy(this.gameObject);
 		}
 	}
 }

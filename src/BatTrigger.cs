@@ -1,20 +1,21 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class BatTrigger : UnityEngine.MonoBehaviour {
+public class BatTrigger : MonoBehaviour {
 	
-	public UnityEngine.GameObject bats;
+	public GameObject bats;
 	
-	public UnityEngine.GameObject soundEffectsHolder;
+	public GameObject soundEffectsHolder;
 	
 	/// <summary>
 	/// Fires once: the trigger object is destroyed right after the bats appear.
 	/// </summary>
-	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
+	public virtual void OnTriggerEnter( Collider other) {
 		if (other.transform.tag == "Player") {
 			soundEffectsHolder.GetComponent<SoundEffectsScript>().batsSound();
 			bats.SetActive(true);
-			UnityEngine.GameObject.Destroy(this.gameObject);
+			Destroy(this.gameObject);
 		}
 	}
 }

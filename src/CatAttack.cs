@@ -1,12 +1,12 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class CatAttack : UnityEngine.MonoBehaviour {
+public class CatAttack : MonoBehaviour {
 	
-	public UnityEngine.GameObject healthHolder;
+	public GameObject healthHolder;
 	
 	public virtual void Start() {
-		/*Empty*/
 	}
 	
 	public bool playerHurt;
@@ -27,7 +27,7 @@ public class CatAttack : UnityEngine.MonoBehaviour {
 	/// <summary>
 	/// The collider stays active, so every new entry by the player costs damage again.
 	/// </summary>
-	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
+	public virtual void OnTriggerEnter( Collider other) {
 		if (other.transform.tag == "Player") {
 			healthHolder.GetComponent<PlayerHealthOwn>().health = healthHolder.GetComponent<PlayerHealthOwn>().health - damage;
 			healthHolder.GetComponent<SidescrollControl>().playerHurt = true;
@@ -40,7 +40,7 @@ public class CatAttack : UnityEngine.MonoBehaviour {
 	/// Unlike the axe trap, health-back is never reset here, so after the first hit it stays true.
 	/// </summary>
 	public virtual System.Collections.IEnumerator recover() {
-		yield return new UnityEngine.WaitForSeconds(4);
+		yield return new WaitForSeconds(4);
 		healthBack = true;
 	}
 }

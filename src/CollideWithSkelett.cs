@@ -1,25 +1,25 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class CollideWithSkelett : UnityEngine.MonoBehaviour {
+public class CollideWithSkelett : MonoBehaviour {
 	
-	public UnityEngine.GameObject skelettKiller;
+	public GameObject skelettKiller;
 	
-	public UnityEngine.GameObject mom;
+	public GameObject mom;
 	
-	public UnityEngine.GameObject healthHolder;
+	public GameObject healthHolder;
 	
 	public virtual void Start() {
-		/*Empty*/
 	}
 	
 	public bool playerHurt;
 	
 	public bool healthBack;
 	
-	public UnityEngine.GameObject playerAnim;
+	public GameObject playerAnim;
 	
-	public UnityEngine.GameObject soundEffectsHolder;
+	public GameObject soundEffectsHolder;
 	
 	public float momDamage;
 	
@@ -33,7 +33,7 @@ public class CollideWithSkelett : UnityEngine.MonoBehaviour {
 	/// Skeleton hits always cost 40, while MomHand hits cost momDamage, which GameStartCheck sets
 	/// from the difficulty (15, 20 or 35).
 	/// </summary>
-	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
+	public virtual void OnTriggerEnter( Collider other) {
 		// The skeleton collapse sound plays at once and the skelettRasar coroutine runs alongside
 		// it, before the skeleton walk starts.
 		if (other.transform.tag == "Skelett") {
@@ -47,7 +47,7 @@ public class CollideWithSkelett : UnityEngine.MonoBehaviour {
 			// this is for health back
 			healthBack = false;
 		} else if (other.transform.tag == "MomHand") {
-			UnityEngine.MonoBehaviour.print("Mom Hitting Me!!!");
+			print("Mom Hitting Me!!!");
 			soundEffectsHolder.GetComponent<SoundEffectsScript>().momHitPlayer();
 			healthHolder.GetComponent<SidescrollControl>().playerHurt = true;
 			healthHolder.GetComponent<PlayerHealthOwn>().health = healthHolder.GetComponent<PlayerHealthOwn>().health - momDamage;
@@ -62,7 +62,7 @@ public class CollideWithSkelett : UnityEngine.MonoBehaviour {
 	/// Health-back turns true 4 seconds after the latest hit and is only cleared by the next hit.
 	/// </summary>
 	public virtual System.Collections.IEnumerator recover() {
-		yield return new UnityEngine.WaitForSeconds(4);
+		yield return new WaitForSeconds(4);
 		healthBack = true;
 	}
 }

@@ -1,34 +1,32 @@
 using System;
-
-using System.Collections.Generic;
+using UnityEngine;
 
 [Serializable]
-public class DollAndBloodTrigger : UnityEngine.MonoBehaviour {
+public class DollAndBloodTrigger : MonoBehaviour {
 	
-	public UnityEngine.GameObject doll;
+	public GameObject doll;
 	
-	public UnityEngine.GameObject doll2;
+	public GameObject doll2;
 	
-	public UnityEngine.GameObject player;
+	public GameObject player;
 	
-	public UnityEngine.GameObject footstep;
+	public GameObject footstep;
 	
-	public UnityEngine.GameObject flashlightOff;
+	public GameObject flashlightOff;
 	
-	public UnityEngine.GameObject soundeffectsHolder;
+	public GameObject soundeffectsHolder;
 	
-	public UnityEngine.GameObject animHolder;
+	public GameObject animHolder;
 	
-	public UnityEngine.GameObject key;
+	public GameObject key;
 	
 	public virtual void Start() {
-		/*Empty*/
 	}
 	/// <summary>
 	/// Movement and footsteps stop and the idle animation plays, so the player stands still through
 	/// the scripted scene.
 	/// </summary>
-	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
+	public virtual void OnTriggerEnter( Collider other) {
 		if (other.transform.tag == "Player") {
 			player.GetComponent<SidescrollControl>().enabled = false;
 			footstep.GetComponent<FootSteps>().stopwalk();
@@ -43,15 +41,15 @@ public class DollAndBloodTrigger : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual System.Collections.IEnumerator timerDollBlood() {
 		flashlightOff.SetActive(true);
-		yield return new UnityEngine.WaitForSeconds(0.05f);
+		yield return new WaitForSeconds(0.05f);
 		flashlightOff.SetActive(false);
-		yield return new UnityEngine.WaitForSeconds(0.1f);
+		yield return new WaitForSeconds(0.1f);
 		flashlightOff.SetActive(true);
-		yield return new UnityEngine.WaitForSeconds(0.5f);
+		yield return new WaitForSeconds(0.5f);
 		soundeffectsHolder.GetComponent<SoundEffectsScript>().flashLightOnOff();
 		doll2.SetActive(true);
 		doll.SetActive(false);
-		yield return new UnityEngine.WaitForSeconds(2.8f);
+		yield return new WaitForSeconds(2.8f);
 		StartCoroutine(dollShowBlood());
 	}
 	/// <summary>
@@ -62,13 +60,13 @@ public class DollAndBloodTrigger : UnityEngine.MonoBehaviour {
 		soundeffectsHolder.GetComponent<SoundEffectsScript>().seeDollSound();
 		player.GetComponent<SidescrollControl>().enabled = true;
 		flashlightOff.SetActive(false);
-		yield return new UnityEngine.WaitForSeconds(2);
+		yield return new WaitForSeconds(2);
 		flashlightOff.SetActive(true);
 		doll2.SetActive(false);
-		yield return new UnityEngine.WaitForSeconds(0.05f);
+		yield return new WaitForSeconds(0.05f);
 		flashlightOff.SetActive(false);
 		key.SetActive(true);
-		UnityEngine.GameObject.Destroy(this.gameObject);
+		Destroy(this.gameObject);
 	}
 	
 }

@@ -1,24 +1,23 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class DoorTriggerCollider : UnityEngine.MonoBehaviour {
+public class DoorTriggerCollider : MonoBehaviour {
 	
-	public UnityEngine.GameObject doorButton;
+	public GameObject doorButton;
 	
 	public virtual void Start() {
-		/*Empty*/
 	}
 	
 	public virtual void Update() {
-		/*Empty*/
 	}
 	/// <summary>
 	/// The door button is shown only while the player stands inside this trigger.
 	/// </summary>
-	public virtual void OnTriggerEnter( UnityEngine.Collider other) {
+	public virtual void OnTriggerEnter( Collider other) {
 		if (other.transform.tag == "Player") doorButton.SetActive(true);
 	}
-	public virtual void OnTriggerExit( UnityEngine.Collider other) {
+	public virtual void OnTriggerExit( Collider other) {
 		if (other.transform.tag == "Player") doorButton.SetActive(false);
 	}
 }

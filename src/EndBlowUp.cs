@@ -1,39 +1,38 @@
 using System;
-
-using System.Collections.Generic;
+using UnityEngine;
 
 [Serializable]
-public class EndBlowUp : UnityEngine.MonoBehaviour {
+public class EndBlowUp : MonoBehaviour {
 	
-	public UnityEngine.GameObject explosion;
+	public GameObject explosion;
 	
-	public UnityEngine.GameObject smoke;
+	public GameObject smoke;
 	
-	public UnityEngine.GameObject stoneFront;
+	public GameObject stoneFront;
 	
-	public UnityEngine.GameObject stoneBack;
+	public GameObject stoneBack;
 	
-	public UnityEngine.GameObject mountain;
+	public GameObject mountain;
 	
-	public UnityEngine.GameObject endCameraAnim;
+	public GameObject endCameraAnim;
 	
-	public UnityEngine.GameObject soundEffectsHolder;
+	public GameObject soundEffectsHolder;
 	
-	public UnityEngine.GameObject lighterSymbol;
+	public GameObject lighterSymbol;
 	
-	public UnityEngine.GameObject right;
+	public GameObject right;
 	
-	public UnityEngine.GameObject left;
+	public GameObject left;
 	
-	public UnityEngine.GameObject player;
+	public GameObject player;
 	
-	public UnityEngine.GameObject playerAnim;
+	public GameObject playerAnim;
 	
-	public UnityEngine.GameObject GirlAnim;
+	public GameObject GirlAnim;
 	
-	public UnityEngine.GameObject barrel;
+	public GameObject barrel;
 	
-	public UnityEngine.GameObject flashlight;
+	public GameObject flashlight;
 	
 	public bool cameraZoomOn;
 	
@@ -41,16 +40,15 @@ public class EndBlowUp : UnityEngine.MonoBehaviour {
 	
 	public float timerPos;
 	
-	public UnityEngine.GameObject ghostHand;
+	public GameObject ghostHand;
 	
-	public UnityEngine.GameObject blackScreen;
+	public GameObject blackScreen;
 	
-	public UnityEngine.GameObject footstepsHolder;
+	public GameObject footstepsHolder;
 	
-	public UnityEngine.GameObject TheEndText;
+	public GameObject TheEndText;
 	
 	public virtual void Start() {
-		/*Empty*/
 	}
 	
 	/// <summary>
@@ -59,14 +57,14 @@ public class EndBlowUp : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual void Update() {
 		if (cameraZoomOn) {
-			endCameraAnim.GetComponent<UnityEngine.Camera>().orthographicSize = endCameraAnim.GetComponent<UnityEngine.Camera>().orthographicSize - timerSize * UnityEngine.Time.deltaTime;
-			UnityEngine.Vector3 cameraPosition = endCameraAnim.transform.position;
-			cameraPosition.y = endCameraAnim.transform.position.y - timerPos * UnityEngine.Time.deltaTime;
+			endCameraAnim.GetComponent<Camera>().orthographicSize = endCameraAnim.GetComponent<Camera>().orthographicSize - timerSize * Time.deltaTime;
+			Vector3 cameraPosition = endCameraAnim.transform.position;
+			cameraPosition.y = endCameraAnim.transform.position.y - timerPos * Time.deltaTime;
 			endCameraAnim.transform.position = cameraPosition;
 		}
 		// Zoom stops once size reaches 1 or less; the check runs every frame, so the last step may
 		// go slightly below 1.
-		if (endCameraAnim.GetComponent<UnityEngine.Camera>().orthographicSize <= 1) cameraZoomOn = false;
+		if (endCameraAnim.GetComponent<Camera>().orthographicSize <= 1) cameraZoomOn = false;
 	}
 	
 	/// <summary>
@@ -74,12 +72,12 @@ public class EndBlowUp : UnityEngine.MonoBehaviour {
 	/// 7 s, then the explosion replaces the mountain and the escape starts.
 	/// </summary>
 	public virtual System.Collections.IEnumerator endBlow() {
-		UnityEngine.GameObject.Destroy(barrel);
+		Destroy(barrel);
 		right.SetActive(false);
 		left.SetActive(false);
 		endCameraAnim.animation.Play("EndCameraAnim");
-		yield return new UnityEngine.WaitForSeconds(7);
-		UnityEngine.GameObject.Destroy(lighterSymbol);
+		yield return new WaitForSeconds(7);
+		Destroy(lighterSymbol);
 		endCameraAnim.animation.Play("EndCameraShakeAnim");
 		soundEffectsHolder.GetComponent<ExplosionSound>().explosion();
 		explosion.SetActive(true);
@@ -96,8 +94,8 @@ public class EndBlowUp : UnityEngine.MonoBehaviour {
 	/// unparented so it stays behind while both walk on.
 	/// </summary>
 	public virtual System.Collections.IEnumerator playerOut() {
-		yield return new UnityEngine.WaitForSeconds(3);
-		UnityEngine.Debug.Log("Player Out!!");
+		yield return new WaitForSeconds(3);
+		Debug.Log("Player Out!!");
 		player.SetActive(true);
 		playerAnim.animation.CrossFade("Walk");
 		// Speed is set after the cross-fade on the same state, so it applies to the walk now
@@ -106,13 +104,13 @@ public class EndBlowUp : UnityEngine.MonoBehaviour {
 		footstepsHolder.GetComponent<FootstepsEnd>().PlayerFootsteps();
 		GirlAnim.animation.CrossFade("GirlWalk");
 		GirlAnim.animation["GirlWalk"].speed = 2;
-		yield return new UnityEngine.WaitForSeconds(5);
+		yield return new WaitForSeconds(5);
 		GirlAnim.animation.CrossFade("GirlIdle");
 		footstepsHolder.GetComponent<FootstepsEnd>().PlayerFootstepsStop();
 		playerAnim.animation.CrossFade("PlayerEndThrowFlashlight");
-		yield return new UnityEngine.WaitForSeconds(1.5f);
+		yield return new WaitForSeconds(1.5f);
 		soundEffectsHolder.GetComponent<ExplosionSound>().dropFlashlight();
-		yield return new UnityEngine.WaitForSeconds(1.5f);
+		yield return new WaitForSeconds(1.5f);
 		flashlight.transform.parent = null;
 		playerAnim.animation.CrossFade("Walk2");
 		playerAnim.animation["Walk2"].speed = 1.9f;
@@ -129,18 +127,18 @@ public class EndBlowUp : UnityEngine.MonoBehaviour {
 	/// </summary>
 	public virtual System.Collections.IEnumerator cameraZoom() {
 		cameraZoomOn = true;
-		yield return new UnityEngine.WaitForSeconds(6);
+		yield return new WaitForSeconds(6);
 		soundEffectsHolder.GetComponent<ExplosionSound>().handGround();
 		player.SetActive(false);
 		ghostHand.SetActive(true);
-		yield return new UnityEngine.WaitForSeconds(4);
+		yield return new WaitForSeconds(4);
 		blackScreen.SetActive(true);
-		yield return new UnityEngine.WaitForSeconds(1);
+		yield return new WaitForSeconds(1);
 		TheEndText.SetActive(true);
 		soundEffectsHolder.GetComponent<ExplosionSound>().theEnd();
-		yield return new UnityEngine.WaitForSeconds(5);
+		yield return new WaitForSeconds(5);
 		TheEndText.SetActive(false);
-		yield return new UnityEngine.WaitForSeconds(4);
-		UnityEngine.Application.LoadLevel("Menu");
+		yield return new WaitForSeconds(4);
+		Application.LoadLevel("Menu");
 	}
 }

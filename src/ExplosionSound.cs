@@ -1,15 +1,16 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class ExplosionSound : UnityEngine.MonoBehaviour {
+public class ExplosionSound : MonoBehaviour {
 	
-	public UnityEngine.AudioClip explosionSound;
+	public AudioClip explosionSound;
 	
-	public UnityEngine.AudioClip DropFlashlight;
+	public AudioClip DropFlashlight;
 	
-	public UnityEngine.AudioClip HandGround;
+	public AudioClip HandGround;
 	
-	public UnityEngine.AudioClip TheEnd;
+	public AudioClip TheEnd;
 	
 	/// <summary>
 	/// Played at 0.7 volume; the other clips play at full volume. PlayOneShot lets clips overlap on

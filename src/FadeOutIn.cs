@@ -1,11 +1,10 @@
 using System;
-
-using System.Collections.Generic;
+using UnityEngine;
 
 [Serializable]
-public class FadeOutIn : UnityEngine.MonoBehaviour {
+public class FadeOutIn : MonoBehaviour {
 	
-	public UnityEngine.GUITexture myGUItexture;
+	public GUITexture myGUItexture;
 	
 	public float speed;
 	
@@ -28,12 +27,12 @@ public class FadeOutIn : UnityEngine.MonoBehaviour {
 	public virtual System.Collections.IEnumerator Fade(float startLevel, float endLevel, float duration) {
 		float t = 0;
 		while (t < 1) {
-			float a = UnityEngine.Mathf.Lerp(startLevel, endLevel, t);
-			UnityEngine.Color tempColor = myGUItexture.color;
+			float a = Mathf.Lerp(startLevel, endLevel, t);
+			Color tempColor = myGUItexture.color;
 			tempColor.a = a;
 			myGUItexture.color = tempColor;
 			yield return null;
-			t += UnityEngine.Time.deltaTime * speed;
+			t += Time.deltaTime * speed;
 		}
 	}
 }

@@ -1,7 +1,8 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class GameControls : UnityEngine.MonoBehaviour {
+public class GameControls : MonoBehaviour {
 	
 	/// <summary>
 	/// Holds one flag and no behaviour.

@@ -1,11 +1,12 @@
 using System;
+using UnityEngine;
 
 [Serializable]
-public class GameStartCheck : UnityEngine.MonoBehaviour {
+public class GameStartCheck : MonoBehaviour {
 	
-	public UnityEngine.GameObject betweenSceneObject;
+	public GameObject betweenSceneObject;
 	
-	public UnityEngine.GameObject player;
+	public GameObject player;
 	
 	/// <summary>
 	/// Difficulty sets player health drain and MomHand damage: easy 40/15, medium 100/20, hard
@@ -25,6 +26,5 @@ public class GameStartCheck : UnityEngine.MonoBehaviour {
 	}
 	
 	public virtual void Update() {
-		/*Empty*/
 	}
 }

@@ -1,13 +1,12 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
 /// Sound effects script.
 /// </summary>
 [Serializable]
-public class SoundEffectsScript : UnityEngine.MonoBehaviour
+public class SoundEffectsScript : MonoBehaviour
 {
 	/// <summary>
 	/// Each clip below is set in the Inspector and played through the one AudioSource on this

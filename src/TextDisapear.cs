@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class TextDisapear : UnityEngine.MonoBehaviour
+public class TextDisapear : MonoBehaviour
 {
 	public float Timer;
 	public float TimerTime;

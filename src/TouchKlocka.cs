@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class TouchKlocka : UnityEngine.MonoBehaviour
+public class TouchKlocka : MonoBehaviour
 {
 	public GameObject animationHolder;
 

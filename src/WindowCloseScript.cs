@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class WindowCloseScript : UnityEngine.MonoBehaviour
+public class WindowCloseScript : MonoBehaviour
 {
 	public GameObject WindowAnim;
 	public GameObject soundEffectsHolder;

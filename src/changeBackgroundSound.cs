@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class changeBackgroundSound : UnityEngine.MonoBehaviour
+public class changeBackgroundSound : MonoBehaviour
 {
 	public AudioClip rain;
 	public AudioClip cricker;

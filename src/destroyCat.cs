@@ -1,10 +1,9 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 [Serializable]
-public class destroyCat : UnityEngine.MonoBehaviour
+public class destroyCat : MonoBehaviour
 {
 	public destroyCat ()
 	{

@@ -1,10 +1,9 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 [Serializable]
-public class destroyDirt : UnityEngine.MonoBehaviour
+public class destroyDirt : MonoBehaviour
 {
 	public destroyDirt ()
 	{

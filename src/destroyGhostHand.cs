@@ -1,10 +1,9 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 [Serializable]
-public class destroyGhostHand : UnityEngine.MonoBehaviour
+public class destroyGhostHand : MonoBehaviour
 {
 	public destroyGhostHand ()
 	{

@@ -1,10 +1,9 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 [Serializable]
-public class fadeEndText : UnityEngine.MonoBehaviour
+public class fadeEndText : MonoBehaviour
 {
 	public GUITexture text;
 	public float fadeBlackspeed;

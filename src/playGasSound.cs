@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class playGasSound : UnityEngine.MonoBehaviour
+public class playGasSound : MonoBehaviour
 {
 	public AudioClip gas;
 

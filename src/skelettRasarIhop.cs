@@ -1,10 +1,9 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using UnityEngine;
 
 [Serializable]
-public class skelettRasarIhop : UnityEngine.MonoBehaviour
+public class skelettRasarIhop : MonoBehaviour
 {
 	public Component animation;
 	public GameObject skelett;

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class stopCamera : UnityEngine.MonoBehaviour
+public class stopCamera : MonoBehaviour
 {
 	public SmoothFollow2D cameraStop;
 

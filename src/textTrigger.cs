@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class textTrigger : UnityEngine.MonoBehaviour
+public class textTrigger : MonoBehaviour
 {
 	public GameObject textHolderDoorLocked;
 
