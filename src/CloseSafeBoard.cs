@@ -20,8 +20,6 @@ public class CloseSafeBoard : MonoBehaviour {
 
     public GameObject Playerscript;
     
-    public CloseSafeBoard() {
-    }
     public virtual void  Start (){}
     public virtual void  Update (){
         int i = 0;
@@ -54,5 +52,4 @@ public class CloseSafeBoard : MonoBehaviour {
             i++;
         }   
     }
-    public virtual void  Main (){}
 }

@@ -109,8 +109,4 @@ public class FootSteps : MonoBehaviour
         audio.Stop();
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

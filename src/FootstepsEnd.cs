@@ -34,8 +34,4 @@ public class FootstepsEnd : MonoBehaviour
         audio.Stop();
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

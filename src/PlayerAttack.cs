@@ -11,9 +11,6 @@ public class PlayerAttack : MonoBehaviour {
 	public bool vapenSwingat;
 	public bool playerMotWall;
 	
-    public PlayerAttack () {
-    }
-
     public virtual void Start () {
     }
 	

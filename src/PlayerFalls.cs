@@ -33,8 +33,6 @@ public class PlayerFalls : MonoBehaviour {
     public GameObject soundEffectsHolder;
     public GameObject rainSoundHolder;
 
-    public PlayerFalls() {
-    }
     public virtual void  Start (){}
     public virtual void  Update (){
 
@@ -103,5 +101,4 @@ public class PlayerFalls : MonoBehaviour {
         PilLeft.SetActive(true);
         PilRight.SetActive(true);
     }
-    public virtual void  Main (){}
 }

@@ -58,5 +58,4 @@ public class PressStartPil : MonoBehaviour {
     public virtual IEnumerator  startFade (){
         yield return StartCoroutine(Fade(1.0f,0.0f,2.0f));
     }
-    public virtual void  Main (){}
 }

@@ -9,8 +9,6 @@ public class PutVajjerOnMotor : MonoBehaviour {
     public GameObject motor;
     public GameObject soundEffectsHolder;
 
-    public PutVajjerOnMotor() {
-    }
     public virtual void  Start (){}
     /// <summary>
     /// A touch ending over this button fits the wire only while the player stands at the motor
@@ -38,5 +36,4 @@ public class PutVajjerOnMotor : MonoBehaviour {
             i++;
         }        
     }
-    public virtual void  Main (){}
 }

@@ -6,8 +6,6 @@ public class QuitGame : MonoBehaviour {
     public GameObject quitGameMenu;
     public GameObject player;
 
-    public QuitGame() {
-    }
     public virtual void  Start (){}
     public virtual void  Update (){
         // Shows the quit menu, disables player movement and freezes time; Update keeps running
@@ -19,5 +17,4 @@ public class QuitGame : MonoBehaviour {
             Time.timeScale = 0;
         }   
     }
-    public virtual void  Main (){}
 }

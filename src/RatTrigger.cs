@@ -7,8 +7,6 @@ public class RatTrigger : MonoBehaviour {
     public GameObject rat;
     public GameObject soundEffectHolder;
     
-    public RatTrigger() {
-    }
     public virtual void  Start (){}
     public virtual void  Update (){}
     /// <summary>
@@ -32,5 +30,4 @@ public class RatTrigger : MonoBehaviour {
         yield return new WaitForSeconds(5);
         Destroy(rat);    
     }
-    public virtual void  Main (){}
 }

@@ -378,8 +378,4 @@ public class SafeBoard : MonoBehaviour
 		number3.text = number.ToString() ;
 		number4.text = number.ToString() ;
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

@@ -50,8 +50,4 @@ public class SetGasPipeTriggerScript : MonoBehaviour
 			textHolderGasKills.SetActive(false) ;
 		}
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

@@ -80,8 +80,4 @@ public class SlendrinaScript : MonoBehaviour
 		transform.position = teleportAwayPosition.position ;
 		attackingPlayer = false ;
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

@@ -30,8 +30,4 @@ public class SlendrinaWindow : MonoBehaviour
 			Destroy(gameObject);
 		}
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

@@ -107,8 +107,4 @@ public class SmashWall : MonoBehaviour
         slendrina.SetActive(true);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

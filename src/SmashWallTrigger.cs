@@ -31,8 +31,4 @@ public class SmashWallTrigger : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

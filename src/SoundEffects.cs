@@ -5,8 +5,6 @@ public class SoundEffects : MonoBehaviour {
 
     public AudioClip SeeSlendrina;
 
-    public SoundEffects() {
-    }
     public virtual void  Start (){}
     /// <summary>
     /// Plays the clip once at full volume on this object's AudioSource, so overlapping calls do not
@@ -15,5 +13,4 @@ public class SoundEffects : MonoBehaviour {
     public virtual void  seeSlendrina (){
         audio.PlayOneShot(SeeSlendrina,  1.0f );
     }
-    public virtual void  Main (){}
 }

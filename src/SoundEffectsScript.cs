@@ -489,8 +489,4 @@ public class SoundEffectsScript : MonoBehaviour
 		// Half volume, scaled by the source volume like every other effect here.
 		GetComponent<AudioSource>().PlayOneShot (skelettDie, 0.5f);
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

@@ -36,8 +36,4 @@ public class TextDisapear : MonoBehaviour
 		textGone = true;
 		Timer = TimerTime;
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

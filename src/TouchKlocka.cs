@@ -32,8 +32,4 @@ public class TouchKlocka : MonoBehaviour
 			
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

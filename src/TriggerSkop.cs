@@ -29,8 +29,4 @@ public class TriggerSkop : MonoBehaviour
             openButton.SetActive(false);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -41,8 +41,4 @@ public class UseFuseScript : MonoBehaviour
         Destroy(fuseTexture);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

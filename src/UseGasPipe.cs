@@ -47,8 +47,4 @@ public class UseGasPipe : MonoBehaviour
         gasPipeTexture.SetActive(false);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

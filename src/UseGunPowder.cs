@@ -39,8 +39,4 @@ public class UseGunPowder : MonoBehaviour
         Destroy(gunPowderTexture);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

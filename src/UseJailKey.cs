@@ -58,8 +58,4 @@ public class UseJailKey : MonoBehaviour
         Destroy(jailKeyTexture);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

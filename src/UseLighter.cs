@@ -58,8 +58,4 @@ public class UseLighter : MonoBehaviour
         StartCoroutine(explosionHolder.GetComponent<EndBlowUp>().endBlow());
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

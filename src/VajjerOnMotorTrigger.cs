@@ -30,8 +30,4 @@ public class VajjerOnMotorTrigger : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -25,8 +25,4 @@ public class WindowCloseScript : MonoBehaviour
 			Destroy (gameObject);
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

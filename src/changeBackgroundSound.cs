@@ -21,8 +21,4 @@ public class changeBackgroundSound : MonoBehaviour
 		GetComponent<AudioSource>().clip = cricker;
 		GetComponent<AudioSource>().Play ();
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

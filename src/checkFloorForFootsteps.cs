@@ -5,8 +5,6 @@ public class checkFloorForFootsteps : MonoBehaviour {
 
     public GameObject footstepsScriptHolder;
 
-    public checkFloorForFootsteps() {
-    }
     public virtual void  Start (){}
     public virtual void  Update (){}
     /// <summary>
@@ -49,5 +47,4 @@ public class checkFloorForFootsteps : MonoBehaviour {
             footstepsScriptHolder.GetComponent<FootSteps>().grassWalk = false;  
         }
     }
-    public virtual void  Main (){}
 }

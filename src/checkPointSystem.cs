@@ -12,11 +12,8 @@ public class checkPointSystem : MonoBehaviour {
     public bool checkPoint3;
     public bool checkPoint4;
 
-    public checkPointSystem() {
-    }
     public virtual void  Start (){}
     public virtual void  Update (){
         
     }
-    public virtual void  Main (){}
 }

@@ -5,8 +5,6 @@ public class checkpoint1 : MonoBehaviour {
 
     public GameObject holder;
 
-    public checkpoint1() {
-    }
     /// <summary>
     /// Only an object tagged Player sets the flag; entering again just sets it true again.
     /// </summary>
@@ -14,5 +12,4 @@ public class checkpoint1 : MonoBehaviour {
         if(other.transform.tag == "Player")
         holder.GetComponent<checkPointSystem>().checkPoint1 = true;
     }
-    public virtual void  Main (){}
 }

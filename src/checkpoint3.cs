@@ -5,9 +5,6 @@ public class checkpoint3 : MonoBehaviour {
 
     public GameObject holder;
 
-    public checkpoint3() {
-    }
-
     /// <summary>
     /// Only an object tagged Player sets the flag; entering again just sets it true again.
     /// </summary>
@@ -15,5 +12,4 @@ public class checkpoint3 : MonoBehaviour {
         if(other.transform.tag == "Player")
         holder.GetComponent<checkPointSystem>().checkPoint3 = true;
     }
-    public virtual void  Main (){}
 }

@@ -5,18 +5,10 @@ using UnityEngine;
 [Serializable]
 public class destroyCat : MonoBehaviour
 {
-	public destroyCat ()
-	{
-	}
-
 	public virtual IEnumerator Start ()
 	{
 		// This is scaled game time, so 15 s at normal speed and never while timeScale is 0.
 		yield return new WaitForSeconds (15);
 		Destroy (gameObject);
-	}
-
-	public virtual void Main ()
-	{
 	}
 }

@@ -5,18 +5,10 @@ using UnityEngine;
 [Serializable]
 public class destroyDirt : MonoBehaviour
 {
-	public destroyDirt ()
-	{
-	}
-
 	public virtual IEnumerator Start ()
 	{
 		// Removed 5 s of scaled time after Start, and held while timeScale is 0.
 		yield return new WaitForSeconds (5);
 		Destroy (gameObject);
-	}
-
-	public virtual void Main ()
-	{
 	}
 }

@@ -5,10 +5,6 @@ using UnityEngine;
 [Serializable]
 public class destroyGhostHand : MonoBehaviour
 {
-	public destroyGhostHand ()
-	{
-	}
-
 	public virtual IEnumerator Start ()
 	{
 		// Removed 2 s of scaled time after Start, and held while timeScale is 0.
@@ -17,10 +13,6 @@ public class destroyGhostHand : MonoBehaviour
 	}
 
 	public virtual void Update ()
-	{
-	}
-
-	public virtual void Main ()
 	{
 	}
 }

@@ -57,8 +57,4 @@ public class electricLocker : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

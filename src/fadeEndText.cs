@@ -38,8 +38,4 @@ public virtual IEnumerator Fade (float startLevel, float endLevel, float duratio
 			t += Time.deltaTime * fadeBlackspeed;
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

@@ -48,8 +48,4 @@ public class flySlendrina : MonoBehaviour
 		yield return new WaitForSeconds(4); 
 		healthBack = true ;
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

@@ -29,8 +29,4 @@ public class grindTrigger : MonoBehaviour
             textHolderDoorLocked.SetActive(false);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

@@ -6,8 +6,6 @@ public class keyCounter : MonoBehaviour {
     public int keys;
     public GUIText keyText;
 
-    public keyCounter() {
-    }
     public virtual void  Start (){}
     /// <summary>
     /// Rewrites the label every frame, so changes to keys show on the next frame.
@@ -24,5 +22,4 @@ public class keyCounter : MonoBehaviour {
     public virtual void  countDownKey (){
         keys--;    
     }
-    public virtual void  Main (){}
 }

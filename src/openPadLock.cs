@@ -53,8 +53,4 @@ public class openPadLock : MonoBehaviour
         }
     }
 
-    public virtual void Main()
-    {
-    }
-
 }

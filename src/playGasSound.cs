@@ -20,8 +20,4 @@ public class playGasSound : MonoBehaviour
 	{
 		audio.Stop ();
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

@@ -16,8 +16,6 @@ public class playerLifeSystem : MonoBehaviour {
 
     public float heartCounter;
 
-    public playerLifeSystem() {
-    }
     public virtual void  Start (){}
     public virtual void  Update (){
     }
@@ -39,5 +37,4 @@ public class playerLifeSystem : MonoBehaviour {
             heart3.texture = heartDead;
         }
     }
-    public virtual void  Main (){}
 }

@@ -37,8 +37,6 @@ public class pusselDoorScript : MonoBehaviour {
 
     public GameObject soundEffectsHolder;
     
-    public pusselDoorScript() {
-    }
     public virtual void  Start (){}
     public virtual void  Update (){
 
@@ -132,5 +130,4 @@ public class pusselDoorScript : MonoBehaviour {
         steelDoor.animation.Play("PusselDoorAnim");
         Debug.Log("KODEN ÄR RÄTT!!");
     }
-    public virtual void  Main (){}
 }

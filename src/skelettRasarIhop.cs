@@ -47,8 +47,4 @@ public class skelettRasarIhop : MonoBehaviour
 		Destroy (skelett);
 		Destroy (gameObject);
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

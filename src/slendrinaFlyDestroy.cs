@@ -16,8 +16,4 @@ public class slendrinaFlyDestroy : MonoBehaviour
 	public virtual void Update ()
 	{
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

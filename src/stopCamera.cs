@@ -29,8 +29,4 @@ public class stopCamera : MonoBehaviour
 			cameraStop.GetComponent<SmoothFollow2D>().enabled = true;
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

@@ -28,8 +28,4 @@ public class textTrigger : MonoBehaviour
 			textHolderDoorLocked.SetActive (false);
 		}
 	}
-
-	public virtual void Main ()
-	{
-	}
 }

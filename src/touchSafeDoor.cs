@@ -39,8 +39,4 @@ public class touchSafeDoor : MonoBehaviour
 			}
 		}
 	}
-	
-	public virtual void Main ()
-	{
-	}
 }

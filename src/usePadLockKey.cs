@@ -44,8 +44,4 @@ public class usePadLockKey : MonoBehaviour
         Destroy(padLockTexture);
     }
 
-    public virtual void Main()
-    {
-    }
-
 }
