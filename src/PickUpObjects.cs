@@ -643,7 +643,7 @@ public class PickUpObjects : MonoBehaviour {
 			
 			//pipe2
 			if
-			((hit.collider.gameObject.tag=="pipe2")&&(standInPosGas2))
+			((hit.collider.gameObject.tag=="pipe2")&&standInPosGas2)
 			{
 				// This swaps gas2 for gas1 and removes the second gas trigger and wall for good.
 				// Destroy on these fields makes the swap one-way.
@@ -748,7 +748,7 @@ public class PickUpObjects : MonoBehaviour {
 	
 	// This is checked every frame, not just on a tap. The crawl-hole trigger turns on once both
 	// boxes have been moved, in either order.
-	if((box1Gone)&&(box2Gone))
+	if(box1Gone && box2Gone)
 	{
 	
 	krypHoleTrigger.SetActive(true);
